@@ -1,0 +1,17 @@
+namespace HotTab
+{
+	internal enum CameraDeviceIdList
+	{
+		Normal,
+		AG3820A11_S1_3ND,
+		AG3820A11_S1_3ND_V_1_0_RT,
+		AG3820A11_S1_3ND_V_1_0_RT_RIGHT,
+		AG3820A11_S1_3ND_V_1_1_RT,
+		AG3820A11_S1_3ND_V_1_1_RT_RIGHT,
+		AV3850A22_SB_4B0,
+		AV5050A22_V_1_0,
+		DAP7_5M,
+		DAP7_2084_0405,
+		AH4220C2_S2_2Z7_V_1_1
+	}
+}

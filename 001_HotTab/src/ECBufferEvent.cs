@@ -1,0 +1,9 @@
+namespace HotTab
+{
+	internal enum ECBufferEvent
+	{
+		ECBufferEvent_WaitInputBufferEmpty,
+		ECBufferEvent_WaitOutputBufferFull,
+		ECBufferEvent_CleanOutputBuffer
+	}
+}
