@@ -13,15 +13,26 @@ namespace SensorLib
         public static extern int WMGPIOClose();
         [DllImport("IoBoardDll.dll", EntryPoint = "GetGpioDirection")]
         unsafe public static extern byte* GetGpioDirection(int* result);
-        public void G_Sensor_Get_Value(ref int GX, ref int GY, ref int GZ)
+        unsafe public void G_Sensor_Get_Value(ref int GX, ref int GY, ref int GZ)
         {
                 try
                 {
                    byte[] reg = new byte[3];//X/Y/Z
                 int value_count=3;
+                int[] value = new int[value_count];
+                if (SensorClass.WMGPIOOpen() == 1)
+                {
+                int[] result = new int[1];
+                fixed (int* p_result = result)
                 for (int i = 0; i < value_count; i++)
                 {
+                    value[i] = (int)(SensorClass.GetG_SensorData(p_result, i * 2 + 2) * 256 + SensorClass.GetG_SensorData(p_result, i * 2 + 1));
                    }
+                GX = value[0];
+                GY = value[1];
+                GZ = value[2];
+                }
+                SensorClass.WMGPIOClose();
                    }
                    catch (Exception e)
                    {
