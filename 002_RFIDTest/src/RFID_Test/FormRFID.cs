@@ -259,9 +259,7 @@ namespace RFID_Test
                     cbFreqList.SelectedIndex = 3;
                     lbBaseFre.Text = DemoPublic.sFreI.ToString() + "." + DemoPublic.sFreD.ToString();
                     lbEndFre.Text = DemoPublic.eFreI.ToString() + "." + DemoPublic.eFreD.ToString() + " MHz";
-                    // Integer division makes sFreD / 1000 zero for any kHz part below 1000, so
-                    // only whole MHz count: 920 MHz gives (920 - 840) * 1000 / 125 = 640.
-                    TrbBaseFre.Value = ((DemoPublic.sFreI + DemoPublic.sFreD / 1000 - 840) * 1000 / 125);
+                    TrbBaseFre.Value = (((DemoPublic.sFreI - 840) * 1000 + DemoPublic.sFreD) / 125);
                 }
                 else
                 {
