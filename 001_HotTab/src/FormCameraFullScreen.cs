@@ -1493,7 +1493,7 @@ namespace HotTab
 
             registryHandler.RegistryRead("CameraPictureStored", ref videostored);
             m = Getname() + ".jpg";
-            pictureName = videostored + "\\" + m;
+            pictureName = Path.Combine(videostored, m);
             bgBoxMainSnapshot.Selected = true;
 
             if (Directory.Exists(videostored) == false)

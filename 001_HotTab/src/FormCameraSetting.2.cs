@@ -11,16 +11,6 @@ namespace HotTab
 	/// </summary>
 	public partial class FormCameraSetting :BGForm
 	{
-		private HotTabRegistry registryHandler;
 		private int iCameraIndex;
-		public FormCameraSetting(HotTabRegistry registry, int iVideoInputIndex)
-		{
-			//
-			// The InitializeComponent() call is required for Windows Forms designer support.
-			//
-			InitializeComponent();
-			InitAttribute(registry);
-			iCameraIndex = iVideoInputIndex;
-		}
 	}
 }

@@ -21,7 +21,7 @@ namespace HotTab
 	/// <summary>
 	/// FormCameraSetting 的摘要描述。
 	/// </summary>
-	public  class FormCameraSetting : System.Windows.Forms.Form
+	public partial class FormCameraSetting
 	{
 		/// <summary>
 		/// Supplied by the caller; every key this form reads or writes goes through it.

@@ -21,6 +21,7 @@ namespace HotTab
         public const int DM_DISPLAYFREQUENCY = 0x400000;
         public const int DM_PELSWIDTH = 0x80000;
         public const int DM_PELSHEIGHT = 0x100000;
+        public const uint KEYEVENTF_KEYUP = 0x0002;
         public static bool bIsShowBrightness = false;
         static private uint uiECBrightness;
         static private uint uiPMBrightness;
@@ -2785,7 +2786,7 @@ namespace HotTab
             {
                 if (pis[i].Name == "ScreenOrientation")
                 {
-                    object obj = pis[i].GetValue(SystemInformation.PowerStatus, null);
+                    object obj = pis[i].GetValue(null, null);
                     switch (obj.ToString())
                     {
                         case "Angle0":
@@ -2831,7 +2832,7 @@ namespace HotTab
             {
                 if (pis[i].Name == "ScreenOrientation")
                 {
-                    object obj = pis[i].GetValue(SystemInformation.PowerStatus, null);
+                    object obj = pis[i].GetValue(null, null);
                     switch (obj.ToString())
                     {
                         case "Angle0":

@@ -1,0 +1,62 @@
+/*
+ * Stand-in for what Windows gives a WinForms program and Mono's X11 driver lacks:
+ * SystemInformation.PowerStatus (it throws NotImplementedException under Mono; here it answers from
+ * WinFormsHost.ini) and SystemInformation.ScreenOrientation (always Angle0 under Mono; here it is the
+ * orientation of the current display mode, as the user32 stand-in keeps it). Install() patches both
+ * with Harmony; Main installs them and runs the program named on its command line in this process:
+ *   mono WinFormsHost.exe HotTab.exe
+ */
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using HarmonyLib;
+
+public static class WinFormsHost
+{
+    [DllImport("user32.dll")]
+    static extern bool EnumDisplaySettings(string deviceName, int modeNum, byte[] devMode);
+
+    const int ENUM_CURRENT_SETTINGS = -1;
+    const int DisplayOrientationOffset = 52;
+
+    public static void Install()
+    {
+        var harmony = new Harmony("WinFormsHost");
+        var driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIDriver");
+        harmony.Patch(driver.GetProperty("PowerStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetGetMethod(true),
+            new HarmonyMethod(typeof(WinFormsHost), nameof(PowerStatus)));
+        harmony.Patch(typeof(SystemInformation).GetProperty("ScreenOrientation").GetGetMethod(),
+            new HarmonyMethod(typeof(WinFormsHost), nameof(ScreenOrientation)));
+    }
+
+    static bool PowerStatus(ref PowerStatus __result)
+    {
+        var settings = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WinFormsHost.ini"));
+        Func<string, string> value = key => Array.Find(settings, l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        int percent = int.Parse(value("BatteryLifePercent"));
+        __result = (PowerStatus)Activator.CreateInstance(typeof(PowerStatus), BindingFlags.NonPublic | BindingFlags.Instance, null,
+            new object[] { percent > 33 ? BatteryChargeStatus.High : BatteryChargeStatus.Low, int.Parse(value("BatteryFullLifetime")),
+                percent / 100f, int.Parse(value("BatteryLifeRemaining")),
+                (PowerLineStatus)Enum.Parse(typeof(PowerLineStatus), value("PowerLineStatus")) }, null);
+        return false;
+    }
+
+    static bool ScreenOrientation(ref ScreenOrientation __result)
+    {
+        var devMode = new byte[256];
+        EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, devMode);
+        __result = (ScreenOrientation)BitConverter.ToInt32(devMode, DisplayOrientationOffset);
+        return false;
+    }
+
+    [STAThread]
+    static int Main(string[] args)
+    {
+        Install();
+        var programArgs = new string[args.Length - 1];
+        Array.Copy(args, 1, programArgs, 0, programArgs.Length);
+        return AppDomain.CurrentDomain.ExecuteAssembly(Path.GetFullPath(args[0]), programArgs);
+    }
+}

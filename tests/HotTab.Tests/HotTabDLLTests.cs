@@ -1,0 +1,47 @@
+using Xunit;
+
+namespace HotTab.Tests
+{
+    // HotTabDLL's embedded-controller protocol, on the XP (WINDLL) and the VISTA (WINDLLEX) path.
+    public class HotTabDLLTests
+    {
+        [Theory]
+        [InlineData("XP")]
+        [InlineData("VISTA")]
+        public void BatteryRegistersAndSensorBitsGoThroughEcRam(string os)
+        {
+            HotTabDLL.OSName = os;
+            int remaining;
+            uint sensors;
+            Assert.True(HotTabDLL.GetBattery1RemainingCapacity(out remaining));
+            Assert.Equal(3000, remaining);
+            Assert.True(HotTabDLL.SetLightSensorOnOff(1) && HotTabDLL.SetProximitySensorOnOff(1));
+            Assert.True(HotTabDLL.SetLightSensorOnOff(0));
+            HotTabDLL.WinIO_ReadFromECSpace(0x3A, out sensors);
+            Assert.Equal(0x80u, sensors & 0xA0);
+        }
+
+        [Theory]
+        [InlineData("XP")]
+        [InlineData("VISTA")]
+        public void CommandsSucceedOnTheControllersEcho(string os)
+        {
+            HotTabDLL.OSName = os;
+            Assert.True(HotTabDLL.WinIO_SetMenuModeState(2));
+            Assert.True(HotTabDLL.WinIO_FunctionButtonUnlock());
+        }
+
+        [Theory]
+        [InlineData("XP")]
+        [InlineData("VISTA")]
+        public void QueriesAnswerTheLastSetDeviceState(string os)
+        {
+            HotTabDLL.OSName = os;
+            byte device1, device2;
+            Assert.True(HotTabDLL.WinIO_SetWirelessState(0x05) && HotTabDLL.WinIO_SetDevice2State(0x02));
+            Assert.True(HotTabDLL.WinIO_GetWirelessState(out device1));
+            Assert.True(HotTabDLL.WinIO_GetDevice2State(out device2));
+            Assert.Equal(new byte[] { 0x05, 0x02 }, new[] { device1, device2 });
+        }
+    }
+}
