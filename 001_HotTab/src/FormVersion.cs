@@ -22,6 +22,7 @@ namespace HotTab
                 rows[i] = (i == 0 || i == 2) ? (Control)new BGPanel() : new Label();
                 rows[i].AutoSize = true;
                 rows[i].BackColor = Color.Transparent;
+                rows[i].ForeColor = Color.White;
                 rows[i].Location = new Point(100, 30 + 24 * i);
                 this.bgPanelPopup.Controls.Add(rows[i]);
             }

@@ -2786,7 +2786,7 @@ namespace HotTab
             {
                 if (pis[i].Name == "ScreenOrientation")
                 {
-                    object obj = pis[i].GetValue(null, null);
+                    object obj = pis[i].GetValue(SystemInformation.PowerStatus, null);
                     switch (obj.ToString())
                     {
                         case "Angle0":
@@ -2832,7 +2832,7 @@ namespace HotTab
             {
                 if (pis[i].Name == "ScreenOrientation")
                 {
-                    object obj = pis[i].GetValue(null, null);
+                    object obj = pis[i].GetValue(SystemInformation.PowerStatus, null);
                     switch (obj.ToString())
                     {
                         case "Angle0":

@@ -2,11 +2,15 @@
  * Stand-in for what Windows gives a WinForms program and Mono's X11 driver lacks:
  * SystemInformation.PowerStatus (it throws NotImplementedException under Mono; here it answers from
  * WinFormsHost.ini) and SystemInformation.ScreenOrientation (always Angle0 under Mono; here it is the
- * orientation of the current display mode, as the user32 stand-in keeps it). Install() patches both
- * with Harmony; Main installs them and runs the program named on its command line in this process:
+ * orientation of the current display mode, as the user32 stand-in keeps it), and the backslash as a
+ * path separator in the file names GDI+ opens and saves (MONO_IOMAP does not reach libgdiplus).
+ * Install() patches these with Harmony; Main installs them and runs the program named on its
+ * command line in this process:
  *   mono WinFormsHost.exe HotTab.exe
  */
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -21,14 +25,27 @@ public static class WinFormsHost
     const int ENUM_CURRENT_SETTINGS = -1;
     const int DisplayOrientationOffset = 52;
 
+    static bool installed;
+
     public static void Install()
     {
+        if (installed)
+            return;
+        installed = true;
         var harmony = new Harmony("WinFormsHost");
         var driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIDriver");
         harmony.Patch(driver.GetProperty("PowerStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetGetMethod(true),
             new HarmonyMethod(typeof(WinFormsHost), nameof(PowerStatus)));
         harmony.Patch(typeof(SystemInformation).GetProperty("ScreenOrientation").GetGetMethod(),
             new HarmonyMethod(typeof(WinFormsHost), nameof(ScreenOrientation)));
+        harmony.Patch(typeof(Image).GetMethod("Save", new[] { typeof(string), typeof(ImageCodecInfo), typeof(EncoderParameters) }),
+            new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
+        harmony.Patch(typeof(Bitmap).GetConstructor(new[] { typeof(string) }), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
+    }
+
+    static void WindowsPath(ref string filename)
+    {
+        filename = filename.Replace('\\', '/');
     }
 
     static bool PowerStatus(ref PowerStatus __result)
