@@ -3,6 +3,7 @@
  * digits in the version glyphs (digits, '.' and 'V'), the board, EC, SMBIOS serial and OS serial
  * as text.
  */
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,8 +20,7 @@ namespace HotTab
         {
             for (int i = 0; i < rows.Length; i++)
             {
-                rows[i] = (i == 0 || i == 2) ? (Control)new BGPanel() : new Label();
-                rows[i].AutoSize = true;
+                rows[i] = (i == 0 || i == 2) ? (Control)new BGPanel() : new Label { AutoSize = true };
                 rows[i].BackColor = Color.Transparent;
                 rows[i].ForeColor = Color.White;
                 rows[i].Location = new Point(100, 30 + 24 * i);
@@ -46,6 +46,7 @@ namespace HotTab
         {
             while (row.Controls.Count > 0)
                 row.Controls[0].Dispose();
+            row.Height = 0;
             int x = 0;
             foreach (char c in text)
             {
@@ -58,7 +59,9 @@ namespace HotTab
                 box.Location = new Point(x, 0);
                 x += box.Width;
                 row.Controls.Add(box);
+                row.Height = Math.Max(row.Height, box.Height);
             }
+            row.Width = x;
         }
     }
 }

@@ -1,4 +1,9 @@
+using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GlobalVar;
 using GUIComponentLib;
 using Xunit;
 
@@ -6,58 +11,67 @@ namespace HotTab.Tests
 {
     public class GUIComponentLibTests
     {
-        static BGBox Box(BGBoxGroup group, Image selected, Image unselected)
+        static T Get<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        [Fact]
+        public void SelectingAWirelessChoiceUnselectsTheOthersAndSwapsTheirPictures()
         {
-            return new BGBox { BackgroundImageMode = ImageOperationMode.ScaleToFit, BoxGroup = group, Selected = false,
-                SelectedBackgroundPicture = selected, UnselectedBackgroundPicture = unselected };
+            FormMain.registryHandler = new HotTabRegistry();
+            using (var form = new FormWLBT())
+            {
+                form.ShowWLBT(0);
+                form.ShowWLBT(3);
+                var boxes = Get<BGBoxGroup>(form, "bgBoxGroupWLBT").getBGBoxGroup().OrderBy(b => b.Index).ToList();
+                Assert.Equal(new[] { false, false, false, true }, boxes.Select(b => b.Selected));
+                Assert.Same(boxes[0].UnselectedBackgroundPicture, boxes[0].BackgroundImage);
+                Assert.Same(boxes[3].SelectedBackgroundPicture, boxes[3].BackgroundImage);
+            }
         }
 
         [Fact]
-        public void SelectingABoxUnselectsTheOthersOfItsGroupAndSwapsPictures()
+        public void BatteryDigitsTakeTheirPictureSizeAtOnce()
         {
-            Image on = new Bitmap(4, 4), off = new Bitmap(4, 4);
-            var group = new BGBoxGroup();
-            BGBox a = Box(group, on, off), b = Box(group, on, off), loose = Box(null, on, off);
-            Assert.Same(off, a.Image);
-            a.Selected = true;
-            loose.Selected = true;
-            Assert.Same(on, a.Image);
-            b.Selected = true;
-            Assert.Equal(new[] { false, true, true }, new[] { a.Selected, b.Selected, loose.Selected });
-            Assert.Same(off, a.Image);
-            Assert.Equal(new[] { a, b }, group.getBGBoxGroup());
-            group.SendUnselected(null);
-            Assert.False(b.Selected);
+            using (var panel = new PanelBatteryNumber { BatteryPercent = 57 })
+                Assert.Equal(new Size(3 * 31 + 24, 37), panel.Size);
         }
 
         [Fact]
-        public void AutoSizeBoxTakesItsPictureSizeAtOnce()
+        public void BrightnessPopupGrowsToTheTallerAutoBrightnessBackground()
         {
-            var box = new BGBox { BackgroundImageMode = ImageOperationMode.AutoSize };
-            box.UnselectedBackgroundPicture = new Bitmap(24, 37);
-            Assert.Equal(new Size(24, 37), box.Size);
+            FormMain.registryHandler = new HotTabRegistry();
+            GlobalVariable.AutoBrightnessSupport = 1;
+            try
+            {
+                using (var form = new FormBrightness())
+                {
+                    Assert.Equal(new Size(222, 135), form.ClientSize);
+                    Assert.Equal(new Size(222, 135), Get<BGPanel>(form, "bgPanelBrightness").Size);
+                }
+            }
+            finally
+            {
+                GlobalVariable.AutoBrightnessSupport = 0;
+            }
         }
 
         [Fact]
-        public void ShowingAPanelHidesTheOthersOfItsGroup()
+        public void BatteryMessageReplacesTheMenuUntilTheButtonColumnIsShownAgain()
         {
-            var group = new BGPanelGroup();
-            BGPanel shown = new BGPanel { PanelGroup = group }, hidden = new BGPanel { ControlHide = true, PanelGroup = group };
-            Assert.Equal(new[] { true, false }, new[] { shown.Visible, hidden.Visible });
-            hidden.Visible = true;
-            Assert.Equal(new[] { false, true }, new[] { shown.Visible, hidden.Visible });
-            group.SendUnselected(null);
-            Assert.False(hidden.Visible);
-        }
-
-        [Fact]
-        public void FormAndPanelTakeTheSizeOfANewBackgroundImage()
-        {
-            var form = new BGForm { ClientSize = new Size(222, 93) };
-            var panel = new BGPanel { Size = new Size(222, 93) };
-            form.BackgroundImage = panel.BackgroundImage = new Bitmap(222, 130);
-            Assert.Equal(new Size(222, 130), form.ClientSize);
-            Assert.Equal(new Size(222, 130), panel.Size);
+            WinFormsHost.Install();
+            using (var form = new FormMain())
+            {
+                form.Show();
+                BGPanel buttons = Get<BGPanel>(form, "bgPanelFunctionButton"), message = Get<BGPanel>(form, "bgPanelBatteryMessage"),
+                    selection = Get<BGPanel>(form, "bgPanelFunctionSelection");
+                Call(form, "WndProc", Message.Create(form.Handle, HotTabConstant.WM_HOTTAB_DEVICE_WARNING, IntPtr.Zero, IntPtr.Zero));
+                Assert.Equal(new[] { false, true, false }, new[] { buttons.Visible, message.Visible, selection.Visible });
+                form.HideFormQuickly();
+                Assert.Equal(new[] { true, false, true }, new[] { buttons.Visible, message.Visible, selection.Visible });
+            }
         }
     }
 }

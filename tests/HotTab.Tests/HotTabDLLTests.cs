@@ -1,3 +1,6 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace HotTab.Tests
@@ -42,6 +45,23 @@ namespace HotTab.Tests
             Assert.True(HotTabDLL.WinIO_GetWirelessState(out device1));
             Assert.True(HotTabDLL.WinIO_GetDevice2State(out device2));
             Assert.Equal(new byte[] { 0x05, 0x02 }, new[] { device1, device2 });
+        }
+
+        [Fact]
+        public void BrightnessPopupTimeoutHidesItThroughTheMessageItPostsToTheMainWindow()
+        {
+            WinFormsHost.Install();
+            using (var form = new FormMain())
+            {
+                form.Show();
+                var popup = (FormBrightness)typeof(FormMain).GetField("formBrightness", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                popup.ShowBrightness(3);
+                Assert.True(popup.Visible);
+                typeof(FormBrightness).GetField("timeOfHideBrightnessForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(popup, 1);
+                for (DateTime end = DateTime.Now.AddSeconds(5); popup.Visible && DateTime.Now < end; )
+                    Application.DoEvents();
+                Assert.False(popup.Visible);
+            }
         }
     }
 }
