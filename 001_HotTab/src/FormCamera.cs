@@ -753,7 +753,7 @@ namespace HotTab {
             string mName = "";
 			registryHandler.RegistryRead("CameraPictureStored",ref path);
 			mName = Getname() + ".jpg";
-            pictureName = Path.Combine(path, mName);
+            pictureName = path + "\\" + mName;
 			bgBoxMainSnapshot.Selected = true;
             if (!Directory.Exists(path)) {
                 try {

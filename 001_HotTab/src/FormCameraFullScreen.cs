@@ -1493,7 +1493,7 @@ namespace HotTab
 
             registryHandler.RegistryRead("CameraPictureStored", ref videostored);
             m = Getname() + ".jpg";
-            pictureName = Path.Combine(videostored, m);
+            pictureName = videostored + "\\" + m;
             bgBoxMainSnapshot.Selected = true;
 
             if (Directory.Exists(videostored) == false)

@@ -497,6 +497,7 @@ namespace HotTab
                         HotTabDLL.keybd_event(0x31, 0x02, 0x00000002, 0);
                         HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
                     }
+                    else
                     if (GlobalVar.GlobalVariable.FnKey.F3.Active == true)
                     {
                         if (GlobalVar.GlobalVariable.FnKey.F3.Short == "MouseDisable")

@@ -109,11 +109,6 @@ namespace HotTab
             timeOfHidePopupForm = GlobalVariable.OemSpecialVersion == 1 ? 10 : 60;
         }
 
-        public void DisposeAll()
-        {
-            this.Dispose();
-        }
-
         private void bgPanelPopup_Resize(object sender, EventArgs e)
         {
             bgBoxClosedButtonPress.Location = new Point(bgPanelPopup.Width - 24, 3);

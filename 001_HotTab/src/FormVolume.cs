@@ -77,7 +77,7 @@ namespace HotTab
             ShowVolume(volume);
         }
 
-        public static int BarLevel(int x)
+        private static int BarLevel(int x)
         {
             return x < 10 ? 0 : Math.Min(8, (x - 10) / 16 + 1);
         }

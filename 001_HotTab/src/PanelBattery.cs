@@ -41,7 +41,7 @@ namespace HotTab
             return info != null && info.Count > index ? int.Parse(info[index]) : 255;
         }
 
-        public static Image BatteryPicture(string prefix, int percent)
+        private static Image BatteryPicture(string prefix, int percent)
         {
             if (percent == 255)
                 return null;

@@ -224,7 +224,7 @@ namespace HotTab
 
         /// <summary>
         /// Returning keeps the saved file; it frees FormCamera.bitmap and clears the flag before
-        /// closing the window.
+        /// disposing, which closes the window.
         /// </summary>
         public void button1_Click(object sender, EventArgs e)
         {
@@ -237,7 +237,7 @@ namespace HotTab
             //avoid freeze when re-entering camera
             IsCameraPreviewing = false;
             
-            this.Close();
+            this.Dispose();
         }
 
 
@@ -256,7 +256,7 @@ namespace HotTab
             }
             //avoid freeze when re-entering camera
             IsCameraPreviewing = false;
-            this.Close();
+            this.Dispose();
         }
 
         private void Preview_Load(object sender, EventArgs e)

@@ -3,12 +3,17 @@
  * SystemInformation.PowerStatus (it throws NotImplementedException under Mono; here it answers from
  * WinFormsHost.ini) and SystemInformation.ScreenOrientation (always Angle0 under Mono; here it is the
  * orientation of the current display mode, as the user32 stand-in keeps it), and the backslash as a
- * path separator in the file names GDI+ opens and saves (MONO_IOMAP does not reach libgdiplus).
+ * path separator in the file names GDI+ opens and saves and in the programs it starts (MONO_IOMAP
+ * reaches neither libgdiplus nor the started program's .config), and
+ * the end of a modal loop when its form is disposed (Mono's loop would go on with the other forms
+ * disabled; here the form is closed and disposed once ShowDialog returns).
  * Install() patches these with Harmony; Main installs them and runs the program named on its
  * command line in this process:
  *   mono WinFormsHost.exe HotTab.exe
  */
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -26,6 +31,7 @@ public static class WinFormsHost
     const int DisplayOrientationOffset = 52;
 
     static bool installed;
+    static readonly List<Form> disposedWhileModal = new List<Form>();
 
     public static void Install()
     {
@@ -41,6 +47,31 @@ public static class WinFormsHost
         harmony.Patch(typeof(Image).GetMethod("Save", new[] { typeof(string), typeof(ImageCodecInfo), typeof(EncoderParameters) }),
             new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
         harmony.Patch(typeof(Bitmap).GetConstructor(new[] { typeof(string) }), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
+        harmony.Patch(typeof(Process).GetMethod("Start", Type.EmptyTypes), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsProgramPath)));
+        harmony.Patch(typeof(Form).GetMethod("Dispose", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null),
+            new HarmonyMethod(typeof(WinFormsHost), nameof(ModalDispose)));
+        harmony.Patch(typeof(Form).GetMethod("ShowDialog", new[] { typeof(IWin32Window) }),
+            postfix: new HarmonyMethod(typeof(WinFormsHost), nameof(DisposeAfterModalLoop)));
+    }
+
+    static void WindowsProgramPath(Process __instance)
+    {
+        __instance.StartInfo.FileName = __instance.StartInfo.FileName.Replace('\\', '/');
+    }
+
+    static bool ModalDispose(Form __instance, bool disposing)
+    {
+        if (!disposing || !__instance.Modal)
+            return true;
+        disposedWhileModal.Add(__instance);
+        __instance.DialogResult = DialogResult.Cancel;
+        return false;
+    }
+
+    static void DisposeAfterModalLoop(Form __instance)
+    {
+        if (disposedWhileModal.Remove(__instance))
+            __instance.Dispose();
     }
 
     static void WindowsPath(ref string filename)

@@ -5,11 +5,10 @@
 
 static int value(const char *key, unsigned int *out)
 {
-    char v[32];
-    int found = stub_get("WMIO2.ini", key, v, sizeof v);
-    *out = found ? (unsigned int)strtoul(v, NULL, 0) : 0;
-    stub_log("WMIO2", found ? "Get%s -> %u" : "Get%s -> none", key, *out);
-    return found;
+    long v = stub_get_long("WMIO2.ini", key, -1);
+    *out = v < 0 ? 0 : (unsigned int)v;
+    stub_log("WMIO2", v < 0 ? "Get%s -> none" : "Get%s -> %u", key, *out);
+    return v >= 0;
 }
 
 int GetSMBIOSInfo(const char *name, char *data)

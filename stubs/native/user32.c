@@ -4,7 +4,7 @@
  * layout (KeyboardLayout in user32.ini) and the window messages, served through X11 as Mono's
  * WinForms driver takes them: a form's Handle is the child of the top-level X window that carries
  * its title, and a ClientMessage of type _SWF_PostMessageAtom sent to that top-level window reaches
- * the form's WndProc. */
+ * the form's WndProc. Last, the global mouse hook, fed from the X pointer's buttons. */
 #include "stub.h"
 #include <pthread.h>
 #include <strings.h>

@@ -19,6 +19,7 @@ namespace HotTab.Tests
 
         public CameraTests()
         {
+            WinFormsHost.Install();
             Directory.CreateDirectory(Pics);
             Directory.CreateDirectory(Videos);
             Environment.SetEnvironmentVariable("HOTTAB_STUB_LOG", Path.Combine(dir, "stubs.log"));
