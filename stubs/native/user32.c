@@ -168,39 +168,25 @@ static int quiet(Display *d, XErrorEvent *e)
     return 0;
 }
 
-/* Depth-first below w: the first window titled title (when title is set), or the parent of child. */
-static Window search(Display *d, Window w, const char *title, Window child)
-{
-    Window root, parent, *kids = NULL, found = 0;
-    unsigned int n, i;
-    char *name = NULL;
-    if (!XQueryTree(d, w, &root, &parent, &kids, &n))
-        return 0;
-    for (i = 0; i < n && !found; i++) {
-        if (title && XFetchName(d, kids[i], &name) && name && !strcmp(name, title))
-            found = kids[i];
-        else if (!title && kids[i] == child)
-            found = w;
-        if (name)
-            XFree(name);
-        name = NULL;
-        if (!found)
-            found = search(d, kids[i], title, child);
-    }
-    if (kids)
-        XFree(kids);
-    return found;
-}
-
-/* The form's Handle: the first child of the top-level window titled name. */
+/* The form's Handle: the first child of the top-level window titled name, the topmost first as
+ * Windows looks, hidden or not. */
 int FindWindow(const char *cls, const char *name)
 {
     Display *d = XOpenDisplay(NULL);
-    Window top = 0, root, parent, *kids = NULL, handle = 0;
-    unsigned int n = 0;
+    Window top = 0, root, parent, *tops = NULL, *kids = NULL, handle = 0;
+    unsigned int n = 0, i;
+    char *title = NULL;
     if (d) {
         XErrorHandler old = XSetErrorHandler(quiet);
-        top = name ? search(d, DefaultRootWindow(d), name, 0) : 0;
+        if (name && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &tops, &n))
+            for (i = n; i-- > 0 && !top; title = NULL) {
+                if (XFetchName(d, tops[i], &title) && title && !strcmp(title, name))
+                    top = tops[i];
+                if (title)
+                    XFree(title);
+            }
+        if (tops)
+            XFree(tops);
         if (top && XQueryTree(d, top, &root, &parent, &kids, &n))
             handle = n ? kids[0] : top;
         if (kids)
@@ -216,11 +202,13 @@ int FindWindow(const char *cls, const char *name)
 static int post(const char *call, unsigned long window, unsigned int msg, long wparam, long lparam)
 {
     Display *d = XOpenDisplay(NULL);
-    Window top = 0;
+    Window top = 0, root, *kids = NULL;
+    unsigned int n;
     XEvent ev;
     if (d && window) {
         XErrorHandler old = XSetErrorHandler(quiet);
-        top = search(d, DefaultRootWindow(d), NULL, window);
+        if (XQueryTree(d, window, &root, &top, &kids, &n) && kids)
+            XFree(kids);
         if (top) {
             memset(&ev, 0, sizeof ev);
             ev.xclient.type = ClientMessage;

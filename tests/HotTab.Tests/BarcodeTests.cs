@@ -113,7 +113,8 @@ namespace HotTab.Tests
                     form.ShowForm();
                     Assert.Equal("HotTab Barcode(ISCP)", form.Text);
                     form.StartScan();
-                    Pump(1000);
+                    for (DateTime end = DateTime.Now.AddSeconds(5); Find<RichTextBox>(form, "rtbRecMsg").Text == "" && DateTime.Now < end; )
+                        Pump(50);
                     string code = Find<RichTextBox>(form, "rtbRecMsg").Text;
                     Assert.Equal(FormBarcode.receMsg, code);
                     With("IsdcRs.ini", "DecodeMs=300", "DecodeMs=3500", delegate
