@@ -1,6 +1,6 @@
 /* Stand-in for the parts of user32.dll HotTab calls (HotTab.exe.config maps user32.dll here), in
- * sections: keyboard and mouse input (logged), the display settings (a mode and orientation kept
- * here, starting from the screen's size or Width/Height/Orientation in user32.ini), the keyboard
+ * sections: keyboard and mouse input (logged; the mute key mutes), the display settings (a mode and
+ * orientation kept here, starting from the screen's size or Width/Height/Orientation in user32.ini), the keyboard
  * layout (KeyboardLayout in user32.ini) and the window messages, served through X11 as Mono's
  * WinForms driver takes them: a form's Handle is the child of the top-level X window that carries
  * its title, and a ClientMessage of type _SWF_PostMessageAtom sent to that top-level window reaches
@@ -12,9 +12,16 @@
 
 /* ---- keyboard and mouse input ---- */
 
+int VolumeGetMute(int *m);
+int VolumeSetMute(int m);
+
+/* VK_VOLUME_MUTE toggles the mute that the volume stand-in (libHotTabDLLV5.so) keeps, as Windows does. */
 void keybd_event(unsigned char vk, unsigned char scan, unsigned int flags, unsigned long extra)
 {
+    int mute = 0;
     stub_log("user32", "keybd_event vk 0x%02X scan 0x%02X %s", vk, scan, flags & 2 ? "up" : "down");
+    if (vk == 0xAD && !(flags & 2) && VolumeGetMute(&mute))
+        VolumeSetMute(!mute);
 }
 
 void mouse_event(long flags, long dx, long dy, long buttons, long extra)
@@ -41,6 +48,8 @@ typedef struct {
 #define DM_DISPLAYFREQUENCY 0x400000
 #define CDS_TEST 2
 #define DISP_CHANGE_BADMODE -2
+#define WM_DISPLAYCHANGE 0x7E
+static void broadcast(unsigned int msg, long wparam, long lparam);
 
 static const int modes[13][2] = { { 640, 480 }, { 800, 480 }, { 800, 600 }, { 1024, 600 }, { 1024, 768 },
     { 1280, 600 }, { 1280, 720 }, { 1280, 768 }, { 1280, 800 }, { 1280, 1024 }, { 1360, 768 },
@@ -88,10 +97,11 @@ int EnumDisplaySettings(const void *device, int mode, DEVMODE *dm)
     return ok;
 }
 
-/* Width and height are as the screen shows them, so they are swapped against the table at 90 and 270. */
+/* Width and height are as the screen shows them, so they are swapped against the table at 90 and 270.
+ * A change of the mode is told to the forms with WM_DISPLAYCHANGE, as Windows does. */
 int ChangeDisplaySettings(DEVMODE *dm, unsigned int flags)
 {
-    int o, w, h, i, result = DISP_CHANGE_BADMODE;
+    int o, w, h, i, result = DISP_CHANGE_BADMODE, changed = 0;
     pthread_mutex_lock(&display_lock);
     if (current_mode()) {
         o = dm->dmFields & DM_DISPLAYORIENTATION ? dm->dmDisplayOrientation & 3 : orientation;
@@ -101,6 +111,7 @@ int ChangeDisplaySettings(DEVMODE *dm, unsigned int flags)
             if (modes[i][0] == (o % 2 ? h : w) && modes[i][1] == (o % 2 ? w : h))
                 result = 0;
         if (result == 0 && !(flags & CDS_TEST)) {
+            changed = o != orientation || (o % 2 ? h : w) != width || (o % 2 ? w : h) != height;
             width = o % 2 ? h : w;
             height = o % 2 ? w : h;
             orientation = o;
@@ -108,6 +119,8 @@ int ChangeDisplaySettings(DEVMODE *dm, unsigned int flags)
         stub_log("user32", "ChangeDisplaySettings %dx%d orientation %d flags 0x%X -> %d", w, h, o, flags, result);
     }
     pthread_mutex_unlock(&display_lock);
+    if (changed)
+        broadcast(WM_DISPLAYCHANGE, 32, (w & 0xFFFF) | (long)h << 16);
     return result;
 }
 
@@ -168,7 +181,14 @@ static int quiet(Display *d, XErrorEvent *e)
     return 0;
 }
 
-/* The form's Handle: the first child of the top-level window titled name, the topmost first as
+/* A form's top-level window: not override-redirect (Mono's tooltips and menus are). */
+static int is_form(Display *d, Window top)
+{
+    XWindowAttributes a;
+    return XGetWindowAttributes(d, top, &a) && !a.override_redirect;
+}
+
+/* The form's Handle: the first child of the form's top-level window titled name, the topmost first as
  * Windows looks, hidden or not. */
 int FindWindow(const char *cls, const char *name)
 {
@@ -180,7 +200,7 @@ int FindWindow(const char *cls, const char *name)
         XErrorHandler old = XSetErrorHandler(quiet);
         if (name && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &tops, &n))
             for (i = n; i-- > 0 && !top; title = NULL) {
-                if (XFetchName(d, tops[i], &title) && title && !strcmp(title, name))
+                if (XFetchName(d, tops[i], &title) && title && !strcmp(title, name) && is_form(d, tops[i]))
                     top = tops[i];
                 if (title)
                     XFree(title);
@@ -235,6 +255,29 @@ int PostMessage(int window, int msg, int wparam, int lparam)
     return post("PostMessage", (unsigned int)window, (unsigned int)msg, wparam, lparam);
 }
 
+/* Posted to the first child of each form's top-level window, as Windows sends to the top-level windows. */
+static void broadcast(unsigned int msg, long wparam, long lparam)
+{
+    Display *d = XOpenDisplay(NULL);
+    Window root, parent, *tops = NULL, *kids = NULL;
+    unsigned int n = 0, k, i;
+    if (!d)
+        return;
+    XErrorHandler old = XSetErrorHandler(quiet);
+    if (XQueryTree(d, DefaultRootWindow(d), &root, &parent, &tops, &n))
+        for (i = 0; i < n; i++, kids = NULL) {
+            if (is_form(d, tops[i]) && XQueryTree(d, tops[i], &root, &parent, &kids, &k) && k)
+                post("Broadcast", kids[0], msg, wparam, lparam);
+            if (kids)
+                XFree(kids);
+        }
+    if (tops)
+        XFree(tops);
+    XSync(d, False);
+    XSetErrorHandler(old);
+    XCloseDisplay(d);
+}
+
 /* Delivered as a post: X offers no way to wait for the form's answer, which is 0. */
 long SendMessage(unsigned long window, unsigned int msg, long wparam, long lparam)
 {
@@ -244,55 +287,55 @@ long SendMessage(unsigned long window, unsigned int msg, long wparam, long lpara
 
 /* ---- global mouse hook ---- */
 
-/* WH_MOUSE_LL only: a thread polls the X pointer every 10 ms and calls the hook with
- * WM_LBUTTONDOWN/UP or WM_RBUTTONDOWN/UP and the screen point of each change of the left or
- * right button (a press and release within one poll goes unseen). */
+/* WH_MOUSE_LL only: a thread records the X server's button events (the RECORD extension, which
+ * sees them without taking them from the windows) and calls the hook with WM_LBUTTONDOWN/UP or
+ * WM_RBUTTONDOWN/UP and the screen point of each press and release of the left or right button. */
 #include <stdint.h>
-#include <unistd.h>
+#include <X11/Xproto.h>
+#include <X11/extensions/record.h>
 
 typedef intptr_t (*hook_proc)(int, uintptr_t, intptr_t);
 struct msllhookstruct { int x, y; unsigned int mouseData, flags, time; uintptr_t dwExtraInfo; };
 static hook_proc mouse_hook;
 static pthread_t mouse_hook_thread;
+static Display *record_control, *record_data;
+static XRecordContext record_context;
 
-static void mouse_hook_report(unsigned int pressed, unsigned int changed, int x, int y)
+static void mouse_hook_report(XPointer closure, XRecordInterceptData *data)
 {
-    static const struct { unsigned int mask; uintptr_t down, up; } buttons[] = {
-        { Button1Mask, 0x201, 0x202 }, { Button3Mask, 0x204, 0x205 } };
-    struct msllhookstruct info = { x, y, 0, 0, 0, 0 };
+    xEvent *e = (xEvent *)data->data;
     hook_proc hook = mouse_hook;
-    size_t i;
-    for (i = 0; i < 2; i++)
-        if ((changed & buttons[i].mask) && hook) {
-            uintptr_t msg = (pressed & buttons[i].mask) ? buttons[i].down : buttons[i].up;
-            stub_log("user32", "mouse hook: 0x%lX at %d,%d", (unsigned long)msg, x, y);
-            hook(0, msg, (intptr_t)&info);
-        }
+    if (data->category == XRecordFromServer && hook && (e->u.u.detail == 1 || e->u.u.detail == 3)) {
+        struct msllhookstruct info = { e->u.keyButtonPointer.rootX, e->u.keyButtonPointer.rootY, 0, 0, 0, 0 };
+        uintptr_t msg = (e->u.u.detail == 1 ? 0x201 : 0x204) + ((e->u.u.type & 0x7F) == ButtonRelease);
+        stub_log("user32", "mouse hook: 0x%lX at %d,%d", (unsigned long)msg, info.x, info.y);
+        hook(0, msg, (intptr_t)&info);
+    }
+    XRecordFreeData(data);
 }
 
-static void *mouse_hook_poll(void *arg)
+static void *mouse_hook_record(void *arg)
 {
-    Display *d = XOpenDisplay(NULL);
-    unsigned int last = 0, mask;
-    Window root, child;
-    int x, y, wx, wy;
-    while (d && mouse_hook) {
-        if (XQueryPointer(d, DefaultRootWindow(d), &root, &child, &x, &y, &wx, &wy, &mask))
-            mouse_hook_report(mask, mask ^ last, x, y), last = mask;
-        usleep(10000);
-    }
-    if (d)
-        XCloseDisplay(d);
+    XRecordEnableContext(record_data, record_context, mouse_hook_report, NULL);
     return arg;
 }
 
 void *SetWindowsHookEx(int idHook, hook_proc lpfn, void *hMod, unsigned int dwThreadId)
 {
+    XRecordClientSpec clients = XRecordAllClients;
+    XRecordRange *range;
     stub_log("user32", "SetWindowsHookEx %d", idHook);
-    if (idHook != 14 /* WH_MOUSE_LL */ || mouse_hook)
+    if (idHook != 14 /* WH_MOUSE_LL */ || mouse_hook || !(record_control = XOpenDisplay(NULL)))
         return NULL;
+    record_data = XOpenDisplay(NULL);
+    range = XRecordAllocRange();
+    range->device_events.first = ButtonPress;
+    range->device_events.last = ButtonRelease;
+    record_context = XRecordCreateContext(record_control, 0, &clients, 1, &range, 1);
+    XFree(range);
+    XSync(record_control, False);
     mouse_hook = lpfn;
-    pthread_create(&mouse_hook_thread, NULL, mouse_hook_poll, NULL);
+    pthread_create(&mouse_hook_thread, NULL, mouse_hook_record, NULL);
     return (void *)&mouse_hook;
 }
 
@@ -307,6 +350,11 @@ int UnhookWindowsHookEx(void *hhk)
     if (hhk != (void *)&mouse_hook || !mouse_hook)
         return 0;
     mouse_hook = NULL;
+    XRecordDisableContext(record_control, record_context);
+    XSync(record_control, False);
     pthread_join(mouse_hook_thread, NULL);
+    XRecordFreeContext(record_control, record_context);
+    XCloseDisplay(record_data);
+    XCloseDisplay(record_control);
     return 1;
 }

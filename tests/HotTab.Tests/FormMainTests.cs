@@ -118,6 +118,17 @@ namespace HotTab.Tests
         }
 
         [Fact]
+        public void TheMuteFunctionTogglesTheMuteThatTheVolumePopupShows()
+        {
+            FormMain.registryHandler.RegistryWrite("F3S", "MUTE");
+            bool muted = HotTabDLL.Volume_GetMute();
+            Send(HotTabConstant.WM_HOTTAB_MEDIA_ALLMEDIA);
+            Assert.NotEqual(muted, HotTabDLL.Volume_GetMute());
+            Send(HotTabConstant.WM_HOTTAB_MEDIA_ALLMEDIA);
+            Assert.Equal(muted, HotTabDLL.Volume_GetMute());
+        }
+
+        [Fact]
         public void OnOemDevicesTheF3ShortKeyOnlyTypesAnExclamationMark()
         {
             FormMain.registryHandler.RegistryWrite("F3S", "RotationLock");
