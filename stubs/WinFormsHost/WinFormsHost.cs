@@ -2,9 +2,11 @@
  * Stand-in for what Windows gives a WinForms program and Mono's X11 driver lacks:
  * SystemInformation.PowerStatus (it throws NotImplementedException under Mono; here it answers from
  * WinFormsHost.ini) and SystemInformation.ScreenOrientation (always Angle0 under Mono; here it is the
- * orientation of the current display mode, as the user32 stand-in keeps it), and the backslash as a
- * path separator in the file names GDI+ opens and saves and in the programs it starts (MONO_IOMAP
- * reaches neither libgdiplus nor the started program's .config), and
+ * orientation of the current display mode, as the user32 stand-in keeps it), the backslash as a
+ * path separator in the file names GDI+ opens and saves, in the managed file calls (through
+ * Path.GetFullPath; MONO_IOMAP leaves drive paths such as C:\Webcam as they are) and in the programs it
+ * starts (MONO_IOMAP reaches neither libgdiplus nor the started program's .config), a folder started
+ * as a program opened by the desktop's opener (xdg-open), as Windows' shell opens it, and
  * the end of a modal loop when its form is disposed (Mono's loop would go on with the other forms
  * disabled; here the form is closed and disposed once ShowDialog returns).
  * Install() patches these with Harmony; Main installs them and runs the program named on its
@@ -47,6 +49,7 @@ public static class WinFormsHost
         harmony.Patch(typeof(Image).GetMethod("Save", new[] { typeof(string), typeof(ImageCodecInfo), typeof(EncoderParameters) }),
             new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
         harmony.Patch(typeof(Bitmap).GetConstructor(new[] { typeof(string) }), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
+        harmony.Patch(typeof(Path).GetMethod("GetFullPath", new[] { typeof(string) }), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsPath)));
         harmony.Patch(typeof(Process).GetMethod("Start", Type.EmptyTypes), new HarmonyMethod(typeof(WinFormsHost), nameof(WindowsProgramPath)));
         harmony.Patch(typeof(Form).GetMethod("Dispose", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null),
             new HarmonyMethod(typeof(WinFormsHost), nameof(ModalDispose)));
@@ -57,6 +60,11 @@ public static class WinFormsHost
     static void WindowsProgramPath(Process __instance)
     {
         __instance.StartInfo.FileName = __instance.StartInfo.FileName.Replace('\\', '/');
+        if (Directory.Exists(__instance.StartInfo.FileName))
+        {
+            __instance.StartInfo.Arguments = "\"" + __instance.StartInfo.FileName + "\"";
+            __instance.StartInfo.FileName = "xdg-open";
+        }
     }
 
     static bool ModalDispose(Form __instance, bool disposing)
@@ -74,9 +82,9 @@ public static class WinFormsHost
             __instance.Dispose();
     }
 
-    static void WindowsPath(ref string filename)
+    static void WindowsPath(ref string __0)
     {
-        filename = filename.Replace('\\', '/');
+        __0 = __0?.Replace('\\', '/');
     }
 
     static bool PowerStatus(ref PowerStatus __result)

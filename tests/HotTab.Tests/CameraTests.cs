@@ -130,6 +130,29 @@ namespace HotTab.Tests
         }
 
         [Fact]
+        public void WithoutSavedFoldersPhotoAndVideoGoToTheDefaultFolder()
+        {
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\HotTab", true))
+            {
+                key.DeleteValue("CameraPictureStored");
+                key.DeleteValue("CameraVideoStored");
+            }
+            try
+            {
+                FormCamera form = OpenCamera();
+                WaitFor(() => (int)Get(form, "CameraClickSecond") <= 0);
+                Answering(f => ((Preview)f).button1_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
+                Click(form, "bgBoxRecord_Click");
+                Click(form, "bgBoxRecord_Click");
+                Assert.Equal(new[] { ".jpg", ".wmv" }, Directory.GetFiles("C:/Webcam").Select(Path.GetExtension).OrderBy(e => e));
+            }
+            finally
+            {
+                Directory.Delete("C:", true);
+            }
+        }
+
+        [Fact]
         public void QualityNamesMapToJpegQuality()
         {
             FormCamera form = OpenCamera();
