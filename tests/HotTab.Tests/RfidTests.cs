@@ -74,14 +74,16 @@ namespace HotTab.Tests
         }
 
         [Fact]
-        public void UserDefinedBaseIsStoredAndShownOnTrackbarAndLabels_UnscrolledBaseIsAnError()
+        public void UserDefinedBaseIsStoredAndShownOnTrackbarAndLabels_AnUnscrolledOneAsShown()
         {
             var list = (ComboBox)C("cbFreqList");
             var bar = (TrackBar)C("TrbBaseFre");
             Connect();
             list.SelectedIndex = 3;
             Click("bnFreqSet");
-            Assert.Equal("Set Frequency Error", list.Text);
+            list.SelectedIndex = 0;
+            Click("bnFreqGet");
+            Assert.Equal(new object[] { 3, 0, "840.0" }, new object[] { list.SelectedIndex, bar.Value, C("lbBaseFre").Text });
 
             list.SelectedIndex = 3;
             bar.Value = 13;

@@ -26,8 +26,8 @@ namespace RFID_Test
         private Byte pfFreSpc;
         private Byte pfFreHop;
         /// <summary>
-        /// Base frequency split into whole MHz (pfFreI) and kHz (pfFreD); only TrbBaseFre_Scroll
-        /// writes them, so both stay 0 until the trackbar is scrolled.
+        /// Base frequency split into whole MHz (pfFreI) and kHz (pfFreD); TrbBaseFre_Scroll
+        /// writes them from the trackbar, on a scroll and before bnFreqSet_Click sends them.
         /// </summary>
         private int pfFreI;
         private int pfFreD;
@@ -230,7 +230,8 @@ namespace RFID_Test
                     pfFreChannel = 0x01;
                     pfFreSpc = 0x02;
                     pfFreHop = 0x00;
-                    // Sends the base MHz and kHz left by the last trackbar scroll.
+                    // Sends the base MHz and kHz that the trackbar shows.
+                    TrbBaseFre_Scroll(TrbBaseFre, EventArgs.Empty);
                     isSet = (bool)PublicFunction.SetFrequency(pfFreMode, pfFreBase, pfFreI, pfFreD, pfFreChannel, pfFreSpc, pfFreHop);
                     break;
             }
