@@ -204,6 +204,8 @@ namespace HotTab
 			if (barCodeReader.isOpen())
 			{
 				barCodeReader.closePort();
+				barCodeReader.free();
+				barCodeReader = null;
 			}
 			bnScan.Focus(); // not enter text box 1
 			HideForm();

@@ -540,7 +540,7 @@ namespace HotTab {
 		
         private void bgPanelCamera_MouseDown(object sender, MouseEventArgs e) {
 			this.Capture = false;
-			Message m = Message.Create(this.Handle, WM_LBUTTONDOWN, (IntPtr) HT_CAPTION, IntPtr.Zero);
+			Message m = Message.Create(this.Handle, WM_NCLBUTTONDOWN, (IntPtr) HT_CAPTION, IntPtr.Zero);
 			this.WndProc(ref m);
 		}
         
@@ -760,6 +760,8 @@ namespace HotTab {
                     Directory.CreateDirectory(path);
                 } catch (Exception ex) {
                     MessageBox.Show("Picture Save Folder Error:" + ex.Message);
+                    bgBoxMainSnapshot.Selected = false;
+                    return;
                 }
             }
 			
@@ -909,7 +911,7 @@ namespace HotTab {
 						        iScreenRotation8 = Convert.ToUInt32(rotateStatus) + 1;
 						        if (iScreenRotation8 == 2 || iScreenRotation8 == 4)
 						        {
-						            bmpExchage = new Bitmap(pictureName);
+						            bmpExchage = bitmap = new Bitmap(pictureName);
 						            pre = new Preview(bmpExchage, 1, Top, Left, Width, Height);
 						        }
 						        else
@@ -937,7 +939,7 @@ namespace HotTab {
                             timer_HidePreview.Start();
                         }
 
-                        if (bmpExchage != null)
+                        if (bmpExchage != null && Convert.ToInt32(pStopTime) < 0)
                         {
                             bmpExchage.Dispose();
                         }

@@ -1505,6 +1505,8 @@ namespace HotTab
                 catch(Exception ex)
                 {
                     MessageBox.Show("Picture Save Folder Error:" + ex.Message);
+                    bgBoxMainSnapshot.Selected = false;
+                    return;
                 }
             }
 

@@ -211,7 +211,7 @@ namespace HotTab
 
             if (false == registryHandler.RegistryRead("F4S", ref valueFromRegistry))
             {
-                if (GlobalVariable.FKeyCount >= 3)
+                if (GlobalVariable.FKeyCount >= 4)
                 {
                     if ((OSName.Equals("VISTA")) && (GlobalVariable.FnKey.F4.Short == "Outlook"))
                     {
@@ -226,7 +226,7 @@ namespace HotTab
 
             if (false == registryHandler.RegistryRead("F4L", ref valueFromRegistry))
             {
-                if (GlobalVariable.FKeyCount >= 3)
+                if (GlobalVariable.FKeyCount >= 4)
                 {
                     if ((OSName.Equals("VISTA")) && (GlobalVariable.FnKey.F4.Long == "Outlook"))
                     {
@@ -242,7 +242,7 @@ namespace HotTab
 
             if (false == registryHandler.RegistryRead("F5S", ref valueFromRegistry))
             {
-                if (GlobalVariable.FKeyCount >= 3)
+                if (GlobalVariable.FKeyCount >= 5)
                 {
                     if ((OSName.Equals("VISTA")) && (GlobalVariable.FnKey.F5.Short == "Outlook"))
                     {
@@ -257,7 +257,7 @@ namespace HotTab
 
             if (false == registryHandler.RegistryRead("F5L", ref valueFromRegistry))
             {
-                if (GlobalVariable.FKeyCount >= 3)
+                if (GlobalVariable.FKeyCount >= 5)
                 {
                     if ((OSName.Equals("VISTA")) && (GlobalVariable.FnKey.F5.Long == "Outlook"))
                     {

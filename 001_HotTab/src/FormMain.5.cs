@@ -178,7 +178,7 @@ namespace HotTab
                                             FormCameraFullScreen.SwitchFormCamera(registryHandler);
                                         }
                                     }
-                                    catch { };
+                                    catch (Exception ex) { MessageBox.Show(ex.Message); };
                                 }
                                 GlobalVar.GlobalVariable.DebugMessage("draleren", "WebcamSplash end", GlobalVar.GlobalVariable.bDebug);
                             }
@@ -425,7 +425,7 @@ namespace HotTab
 
             this.formNonAdministratorWarning.Visible = false;
 
-            while (Opacity > 0.0 && Opacity <= 0.9)
+            while (Opacity > 0.0 && Opacity <= 1.0)
             {
                 Opacity -= 0.15;
                 System.Threading.Thread.Sleep(40);

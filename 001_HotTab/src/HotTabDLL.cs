@@ -72,8 +72,8 @@ namespace HotTab
         [DllImport("user32.dll")]
         public static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
         [DllImport("user32.dll")]
-        private static extern void mouse_event(long dwFlags, long dx, long dy,
-           long cButtons, long dwExtraInfo);
+        private static extern void mouse_event(uint dwFlags, uint dx, uint dy,
+           uint cButtons, uint dwExtraInfo);
 
         [DllImport("user32.dll")]
         public static extern int PostMessage(int hWnd, int wMsg, int wParam, int lParam);
@@ -866,7 +866,7 @@ namespace HotTab
                 {
                     Sleep(100);
                 }
-            } while (!bSucceed);
+            } while ((!bSucceed) && (iLoop < 4));
             return bSucceed;
         }
         static public bool WinIO_MenuButtonUnlock()
@@ -881,7 +881,7 @@ namespace HotTab
                 {
                     Sleep(100);
                 }
-            } while (!bSucceed);
+            } while ((!bSucceed) && (iLoop < 4));
             return bSucceed;
         }
         static public bool WinIO_FunctionButtonUnlock()
@@ -896,7 +896,7 @@ namespace HotTab
                 {
                     Sleep(100);
                 }
-            } while (!bSucceed);
+            } while ((!bSucceed) && (iLoop < 4));
             return bSucceed;
         }
 
@@ -912,7 +912,7 @@ namespace HotTab
                 {
                     Sleep(100);
                 }
-            } while (!bSucceed);
+            } while ((!bSucceed) && (iLoop < 4));
             return bSucceed;
         }
 
@@ -2295,7 +2295,7 @@ namespace HotTab
                     iSelect = i + 1;
                     break;
                 }
-                int len = (BrightnessListArray[i + 1] - BrightnessListArray[i]) / 2;
+                int len = BrightnessListArray[i] + (BrightnessListArray[i + 1] - BrightnessListArray[i]) / 2;
 
                 int Back1 = BrightnessListArray[i] * 10;
                 int Back2 = BrightnessListArray[i + 1] * 10;
@@ -2866,6 +2866,7 @@ namespace HotTab
             int width = 0;
             int height = 0;
             DEVMODE devMode = new DEVMODE();
+            devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
             int iTmp = -1;
             if (EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref devMode))
             {
@@ -2930,6 +2931,7 @@ namespace HotTab
             int width = 0;
             int height = 0;
             DEVMODE devMode = new DEVMODE();
+            devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
             int iTmp = -1;
             if (EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref devMode))
             {

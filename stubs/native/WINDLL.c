@@ -2,8 +2,9 @@
  * (0x6C command/status: bit0 output full, bit1 input busy; 0x68 data). This is that controller: a
  * 256-byte RAM (0x80 reads, 0x81 writes) filled from WINDLL.ini, the state of every other command
  * (0x42 answers the last 0x43 mask, 0x40 the 0x41 mask, 0x4A the 0x4B level), an answer byte after
- * each command and the value echoed after its data. Each thread has its own transaction; the RAM and
- * the state are shared under a lock. libWINDLLEX.so reaches the same controller through ec_port. */
+ * each command and the value echoed after its data (0xFA while WINDLL.ini says Busy=1). Each thread
+ * has its own transaction; the RAM and the state are shared under a lock. libWINDLLEX.so reaches the
+ * same controller through ec_port. */
 #include "stub.h"
 #include <pthread.h>
 
@@ -81,7 +82,7 @@ static void data(const char *who, unsigned char v)
         state[cmd] = v;
         if (cmd == 0x41 || cmd == 0x43 || cmd == 0x4B)
             state[cmd - 1] = v;
-        answer(cmd == 0x51 ? 1 : v);
+        answer(cmd == 0x51 ? 1 : stub_get_long("WINDLL.ini", "Busy", 0) ? 0xFA : v);
         stub_log(who, "command 0x%02X data 0x%02X -> 0x%02X", cmd, v, out);
     } else {
         stub_log(who, "data 0x%02X without a command", v);

@@ -24,9 +24,9 @@ void keybd_event(unsigned char vk, unsigned char scan, unsigned int flags, unsig
         VolumeSetMute(!mute);
 }
 
-void mouse_event(long flags, long dx, long dy, long buttons, long extra)
+void mouse_event(unsigned int flags, unsigned int dx, unsigned int dy, unsigned int buttons, unsigned int extra)
 {
-    stub_log("user32", "mouse_event flags 0x%lX dx %ld dy %ld", flags, dx, dy);
+    stub_log("user32", "mouse_event flags 0x%X dx %u dy %u", flags, dx, dy);
 }
 
 /* ---- display settings ---- */
@@ -98,12 +98,13 @@ int EnumDisplaySettings(const void *device, int mode, DEVMODE *dm)
 }
 
 /* Width and height are as the screen shows them, so they are swapped against the table at 90 and 270.
- * A change of the mode is told to the forms with WM_DISPLAYCHANGE, as Windows does. */
+ * A change of the mode is told to the forms with WM_DISPLAYCHANGE, as Windows does; a DEVMODE whose
+ * dmSize does not cover the structure is refused. */
 int ChangeDisplaySettings(DEVMODE *dm, unsigned int flags)
 {
     int o, w, h, i, result = DISP_CHANGE_BADMODE, changed = 0;
     pthread_mutex_lock(&display_lock);
-    if (current_mode()) {
+    if (dm->dmSize >= (short)sizeof(DEVMODE) && current_mode()) {
         o = dm->dmFields & DM_DISPLAYORIENTATION ? dm->dmDisplayOrientation & 3 : orientation;
         w = dm->dmFields & DM_PELSWIDTH ? dm->dmPelsWidth : (orientation % 2 ? height : width);
         h = dm->dmFields & DM_PELSHEIGHT ? dm->dmPelsHeight : (orientation % 2 ? width : height);

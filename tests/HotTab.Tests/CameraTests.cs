@@ -130,6 +130,29 @@ namespace HotTab.Tests
         }
 
         [Fact]
+        public void InPortraitOnACameraThatTurnsItsPhotoATimedPreviewShowsItAndKeepsIt()
+        {
+            string rotation = "0";
+            reg.RegistryRead("RotationState", ref rotation);
+            reg.RegistryWrite("CameraPreviewSecond", "1");
+            reg.RegistryWrite("RotationState", "1");
+            GlobalVariable.CameraRotateSupport = 3;
+            try
+            {
+                FormCamera form = OpenCamera();
+                WaitFor(() => (int)Get(form, "CameraClickSecond") <= 0);
+                form.bgBoxSnapshot_Click(null, EventArgs.Empty);
+                WaitFor(() => !Preview.IsCameraPreviewing);
+                Assert.Single(Directory.GetFiles(Pics));
+            }
+            finally
+            {
+                GlobalVariable.CameraRotateSupport = 0;
+                reg.RegistryWrite("RotationState", rotation);
+            }
+        }
+
+        [Fact]
         public void WithoutSavedFoldersPhotoAndVideoGoToTheDefaultFolder()
         {
             using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\HotTab", true))

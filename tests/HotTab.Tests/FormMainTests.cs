@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GlobalVar;
 using GUIComponentLib;
@@ -46,8 +47,8 @@ namespace HotTab.Tests
         void Call(string name, params object[] args) =>
             typeof(FormMain).GetMethod(name, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
 
-        void Send(int msg, int wParam = 0) =>
-            typeof(FormMain).GetMethod("WndProc", Any).Invoke(form, new object[] { Message.Create(form.Handle, msg, (IntPtr)wParam, IntPtr.Zero) });
+        void Send(int msg, int wParam = 0, IntPtr lParam = default(IntPtr)) =>
+            typeof(FormMain).GetMethod("WndProc", Any).Invoke(form, new object[] { Message.Create(form.Handle, msg, (IntPtr)wParam, lParam) });
 
         static string Reg(string name)
         {
@@ -180,6 +181,32 @@ namespace HotTab.Tests
             Send(msg);
             Assert.Equal(level.ToString(), Reg("ACBrightnessLevel"));
             Assert.True(Get<FormBrightness>("formBrightness").Visible);
+        }
+
+        [Fact]
+        public void ABrightnessChangeFromWindowsStoresTheNearestLevel()
+        {
+            // The monitor's levels (wmi.ini) are 0, 10, .. 100 percent: 12 is nearest to level 1.
+            var setting = new HotTabDLL.POWERBROADCAST_SETTING { DataLength = 4, Data = 12 };
+            IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(setting));
+            Marshal.StructureToPtr(setting, p, false);
+            Send(0x0218, 0x8013, p);
+            Marshal.FreeHGlobal(p);
+            Assert.Equal("1", Reg("ACBrightnessLevel"));
+        }
+
+        [Fact]
+        public void TheResolutionFunctionsStepTheDisplayModeUpAndBack()
+        {
+            var mode = new HotTabDLL.DEVMODE();
+            FormMain.registryHandler.RegistryWrite("F3S", "ResolutionUp");
+            Send(HotTabConstant.WM_HOTTAB_MEDIA_ALLMEDIA);
+            HotTabDLL.EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref mode);
+            int up = mode.dmPelsWidth;
+            FormMain.registryHandler.RegistryWrite("F3S", "ResolutionDown");
+            Send(HotTabConstant.WM_HOTTAB_MEDIA_ALLMEDIA);
+            HotTabDLL.EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref mode);
+            Assert.Equal(new[] { 1280, 1024 }, new[] { up, mode.dmPelsWidth });
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,11 +29,24 @@ namespace HotTab.Tests
         [Theory]
         [InlineData("XP")]
         [InlineData("VISTA")]
-        public void CommandsSucceedOnTheControllersEcho(string os)
+        public void CommandsSucceedOnTheControllersEchoAndALockGivesUpWithoutIt(string os)
         {
             HotTabDLL.OSName = os;
             Assert.True(HotTabDLL.WinIO_SetMenuModeState(2));
             Assert.True(HotTabDLL.WinIO_FunctionButtonUnlock());
+
+            string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WINDLL.ini"), saved = File.ReadAllText(ini);
+            File.WriteAllText(ini, saved.Replace("Busy=0", "Busy=1"));
+            try
+            {
+                Task<bool> locking = Task.Run(() => HotTabDLL.WinIO_MenuButtonLock());
+                Assert.True(locking.Wait(5000));
+                Assert.False(locking.Result);
+            }
+            finally
+            {
+                File.WriteAllText(ini, saved);
+            }
         }
 
         [Theory]
