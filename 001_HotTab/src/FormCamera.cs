@@ -356,7 +356,7 @@ namespace HotTab {
             this.Text = "Camera";
             this.Load += new System.EventHandler(this.FormCamera_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCamera_MouseDown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCamera_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormCamera_FormClosed);
             this.panelReview.ResumeLayout(false);
             this.bgPanelRecord.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxRecordFlashLight)).EndInit();
@@ -438,7 +438,7 @@ namespace HotTab {
 		private void FormCamera_Load(object sender, EventArgs e) {
             CameraReload(1);
         }
-		private void FormCamera_FormClosing(object sender, FormClosingEventArgs e) {
+		private void FormCamera_FormClosed(object sender, FormClosedEventArgs e) {
 			FangtecCameraDLL.ALC_UnInitialization();
             if (cam != null)
             {
@@ -937,6 +937,8 @@ namespace HotTab {
                             pre.Show();
                             FormCamera.PreviewSecond = Convert.ToInt32(pStopTime);
                             timer_HidePreview.Start();
+                            if (bmpExchage == null)
+                                bitmap = bmp;
                         }
 
                         if (bmpExchage != null && Convert.ToInt32(pStopTime) < 0)
@@ -948,7 +950,7 @@ namespace HotTab {
 					MessageBox.Show(ex.Message);
 				}
 
-                if (Convert.ToInt32(pStopTime) < 0) {
+                if (bitmap != bmp) {
                     if (bmp != null)
                         bmp.Dispose();
                     if (image != null)
@@ -1006,12 +1008,14 @@ namespace HotTab {
             myEncoder = System.Drawing.Imaging.Encoder.Quality;
             myEncoderParameter = new EncoderParameter(myEncoder, (long)VIDEOQUALITY);
             myEncoderParameters.Param[0] = myEncoderParameter;
-            cutBmp.Save(patch, myImageCodecInfo, myEncoderParameters);
-
-            sourceGraphics.Dispose();
-            cutGraphics.Dispose();
-            sourceBmp.Dispose();
-            cutBmp.Dispose();
+            try {
+                cutBmp.Save(patch, myImageCodecInfo, myEncoderParameters);
+            } finally {
+                sourceGraphics.Dispose();
+                cutGraphics.Dispose();
+                sourceBmp.Dispose();
+                cutBmp.Dispose();
+            }
         }
 
         private void bgBoxFlashLight_Click(object sender, EventArgs e)

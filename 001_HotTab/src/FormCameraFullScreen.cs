@@ -700,7 +700,7 @@ namespace HotTab
             this.Load += new System.EventHandler(this.FormCameraFullScreen_Load);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.FormCameraFullScreen_MouseClick);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormCameraFullScreen_MouseDown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCameraFullScreen_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormCameraFullScreen_FormClosed);
             this.bgPanelMainCamera.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxMainResolution)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxMainExit)).EndInit();
@@ -1120,7 +1120,7 @@ namespace HotTab
             bgPanelMainCamera.Visible = true;
             CameraReload(1);
         }
-        private void FormCameraFullScreen_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormCameraFullScreen_FormClosed(object sender, FormClosedEventArgs e)
         {
             FangtecCameraDLL.ALC_UnInitialization();
             if (cam != null)
@@ -1537,6 +1537,10 @@ namespace HotTab
 
                 Bitmap b = new Bitmap(cam.Width, cam.Height, cam.Stride, System.Drawing.Imaging.PixelFormat.Format24bppRgb, m_ip);
                 b.RotateFlip(RotateFlipType.Rotate180FlipX);
+                if (pictureBoxPreviewICON.Image != null)
+                {
+                    pictureBoxPreviewICON.Image.Dispose();
+                }
                 pictureBoxPreviewICON.Image = b;
 
                 Image im = b;
@@ -1801,12 +1805,17 @@ namespace HotTab
             myEncoder = System.Drawing.Imaging.Encoder.Quality;
             myEncoderParameter = new EncoderParameter(myEncoder, (long)VIDEOQUALITY);
             myEncoderParameters.Param[0] = myEncoderParameter;
-            objBitmapLit.Save(patch, myImageCodecInfo, myEncoderParameters);
-
-            g.Dispose();
-            gr.Dispose();
-            objBitmap.Dispose();
-            objBitmapLit.Dispose();
+            try
+            {
+                objBitmapLit.Save(patch, myImageCodecInfo, myEncoderParameters);
+            }
+            finally
+            {
+                g.Dispose();
+                gr.Dispose();
+                objBitmap.Dispose();
+                objBitmapLit.Dispose();
+            }
         }
 
         private void bgBoxFolderOpen_Click(object sender, EventArgs e)

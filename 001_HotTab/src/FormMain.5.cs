@@ -288,11 +288,11 @@ namespace HotTab
 
             if (GlobalVar.GlobalVariable.Angle0RotationLock == true && direction == 0)
                 direction = 1;
-            else if (GlobalVar.GlobalVariable.Angle90RotationLock == true && direction == 1)
+            if (GlobalVar.GlobalVariable.Angle90RotationLock == true && direction == 1)
                 direction = 2;
-            else if (GlobalVar.GlobalVariable.Angle180RotationLock == true && direction == 2)
+            if (GlobalVar.GlobalVariable.Angle180RotationLock == true && direction == 2)
                 direction = 3;
-            else if (GlobalVar.GlobalVariable.Angle270RotationLock == true && direction == 3)
+            if (GlobalVar.GlobalVariable.Angle270RotationLock == true && direction == 3)
                 direction = 0;
 
             if (direction > 3)
