@@ -17,7 +17,6 @@ namespace SensorLib
         {
                 try
                 {
-                   byte[] reg = new byte[3];//X/Y/Z
                 int value_count=3;
                 int[] value = new int[value_count];
                 if (SensorClass.WMGPIOOpen() == 1)
@@ -56,8 +55,7 @@ namespace SensorLib
                         }
                     Trace.WriteLine("sc_ixl = "+sc_ixl.ToString());
                     Trace.WriteLine("sc_ixh = "+sc_ixh.ToString());
-                    sc_ixl = sc_ixh * 256 + sc_ixl;
-                    GX = sc_ixl;
+                    GX = sc_ixh * 256 + sc_ixl;
                 }
                 SensorClass.WMGPIOClose();
              }
@@ -81,8 +79,7 @@ namespace SensorLib
                     }
                     Trace.WriteLine("sc_iyl = " + sc_iyl.ToString());
                     Trace.WriteLine("sc_iyh = " + sc_iyh.ToString());
-                    sc_iyl = sc_iyh * 256 + sc_iyl;
-                    GY = sc_iyl;
+                    GY = sc_iyh * 256 + sc_iyl;
                 }
                 SensorClass.WMGPIOClose();
              }
@@ -106,8 +103,7 @@ namespace SensorLib
                     }
                     Trace.WriteLine("sc_izl = " + sc_izl.ToString());
                     Trace.WriteLine("sc_izh = " + sc_izh.ToString());
-                    sc_izl = sc_izh * 256 + sc_izl;
-                    GZ = sc_izl;
+                    GZ = sc_izh * 256 + sc_izl;
                 }
                 SensorClass.WMGPIOClose();
                    }
