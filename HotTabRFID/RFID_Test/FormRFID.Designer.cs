@@ -38,7 +38,7 @@ namespace RFID_Test
             this.bnPowerGet = new System.Windows.Forms.Button();
             this.TrbBaseFre = new System.Windows.Forms.TrackBar();
             this.lbBaseFre = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbFreDash = new System.Windows.Forms.Label();
             this.lbEndFre = new System.Windows.Forms.Label();
             this.bnEPC = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.TrbBaseFre)).BeginInit();
@@ -266,15 +266,15 @@ namespace RFID_Test
             this.lbBaseFre.Text = "0 MHz";
             this.lbBaseFre.Visible = false;
             // 
-            // label1
+            // lbFreDash
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(149, 140);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(17, 12);
-            this.label1.TabIndex = 33;
-            this.label1.Text = "－";
-            this.label1.Visible = false;
+            this.lbFreDash.AutoSize = true;
+            this.lbFreDash.Location = new System.Drawing.Point(149, 140);
+            this.lbFreDash.Name = "lbFreDash";
+            this.lbFreDash.Size = new System.Drawing.Size(17, 12);
+            this.lbFreDash.TabIndex = 33;
+            this.lbFreDash.Text = "－";
+            this.lbFreDash.Visible = false;
             // 
             // lbEndFre
             // 
@@ -303,7 +303,7 @@ namespace RFID_Test
             this.ClientSize = new System.Drawing.Size(429, 536);
             this.Controls.Add(this.bnEPC);
             this.Controls.Add(this.lbEndFre);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbFreDash);
             this.Controls.Add(this.lbBaseFre);
             this.Controls.Add(this.TrbBaseFre);
             this.Controls.Add(this.bnPowerGet);
@@ -329,7 +329,7 @@ namespace RFID_Test
             this.Name = "FormRFID";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "HotTab RFID";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormRFID_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.TrbBaseFre)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -358,7 +358,7 @@ namespace RFID_Test
         private System.Windows.Forms.Button bnPowerGet;
         private System.Windows.Forms.TrackBar TrbBaseFre;
         private System.Windows.Forms.Label lbBaseFre;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbFreDash;
         private System.Windows.Forms.Label lbEndFre;
         private System.Windows.Forms.Button bnEPC;
     }

@@ -139,7 +139,7 @@ namespace RFID_Test
             bnFreqGet_Click(sender, e);
         }
 
-        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormRFID_FormClosing(object sender, FormClosingEventArgs e)
         {
             StopEPCThread();
         }
@@ -330,7 +330,7 @@ namespace RFID_Test
                 TrbBaseFre.Visible = true;
                 lbBaseFre.Visible = true;
                 lbEndFre.Visible = true;
-                label1.Visible = true;
+                lbFreDash.Visible = true;
                 lbBaseFre.Text = "840.0";
                 lbEndFre.Text = "840.0 MHz";
             }
@@ -339,7 +339,7 @@ namespace RFID_Test
                 TrbBaseFre.Visible = false;
                 lbBaseFre.Visible = false;
                 lbEndFre.Visible = false;
-                label1.Visible = false;
+                lbFreDash.Visible = false;
             }
         }
         private void TrbBaseFre_Scroll(object sender, EventArgs e)
