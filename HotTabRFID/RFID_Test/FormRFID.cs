@@ -83,17 +83,17 @@ namespace RFID_Test
             DEMO.Public.DemoPublic.flag = 0;
             DEMO.Public.DemoPublic.Version[0] = 0x01;
             DEMO.Public.DemoPublic.Enabel_flg = false;
-            DEMO.Public.DemoPublic.Power = (byte)26;
-            DEMO.Public.DemoPublic.FreMode = (byte)0x00;
-            DEMO.Public.DemoPublic.FreBase = (byte)0x01;
-            DEMO.Public.DemoPublic.FreChannel = (byte)0x10;
+            DEMO.Public.DemoPublic.Power = 26;
+            DEMO.Public.DemoPublic.FreMode = 0x00;
+            DEMO.Public.DemoPublic.FreBase = 0x01;
+            DEMO.Public.DemoPublic.FreChannel = 0x10;
             DEMO.Public.DemoPublic.FreHop = 0x00;
             DEMO.Public.DemoPublic.FreSpc = 0x02;
             DEMO.Public.DemoPublic.sFreI = 920;
             DEMO.Public.DemoPublic.sFreD = 375;
             DEMO.Public.DemoPublic.eFreD = 625;
             DEMO.Public.DemoPublic.eFreI = 924;
-            DEMO.Public.DemoPublic.PublicDM = (Form)this;
+            DEMO.Public.DemoPublic.PublicDM = this;
         }
 
 
@@ -110,9 +110,9 @@ namespace RFID_Test
             // Stops any running scan before the port is reopened.
             StopEPCThread();
 
-            DEMO.Public.DemoPublic.sPort = cbComList.Text.ToString();
+            DEMO.Public.DemoPublic.sPort = cbComList.Text;
             // int.Parse throws if the baud box holds typed text that is not a number.
-            DEMO.Public.DemoPublic.Baud = int.Parse(cbBaudList.Text.ToString());
+            DEMO.Public.DemoPublic.Baud = int.Parse(cbBaudList.Text);
 
             DEMO.Public.PublicFunction.SelectConnectBaud(DEMO.Public.DemoPublic.Baud);
 
@@ -161,7 +161,7 @@ namespace RFID_Test
         private void StartEPCThread()
         {
             // Session number 3, passed to Inventory.
-            byte session = (byte)Convert.ToByte("3");
+            byte session = Convert.ToByte("3");
 
             // The scan thread starts only if Inventory returns true; otherwise the button keeps
             // its "Scan" text.
@@ -216,13 +216,13 @@ namespace RFID_Test
             switch (cbFreqList.SelectedIndex)
             {
                 case 0:
-                    isSet = (bool)PublicFunction.SetFrequencyChineseStandard920();
+                    isSet = PublicFunction.SetFrequencyChineseStandard920();
                     break;
                 case 1:
-                    isSet = (bool)PublicFunction.SetFrequencyChineseStandard840();
+                    isSet = PublicFunction.SetFrequencyChineseStandard840();
                     break;
                 case 2:
-                    isSet = (bool)PublicFunction.SetFrequencyETSI();
+                    isSet = PublicFunction.SetFrequencyETSI();
                     break;
                 default:
                     pfFreMode = 0x04;
@@ -232,7 +232,7 @@ namespace RFID_Test
                     pfFreHop = 0x00;
                     // Sends the base MHz and kHz that the trackbar shows.
                     TrbBaseFre_Scroll(TrbBaseFre, EventArgs.Empty);
-                    isSet = (bool)PublicFunction.SetFrequency(pfFreMode, pfFreBase, pfFreI, pfFreD, pfFreChannel, pfFreSpc, pfFreHop);
+                    isSet = PublicFunction.SetFrequency(pfFreMode, pfFreBase, pfFreI, pfFreD, pfFreChannel, pfFreSpc, pfFreHop);
                     break;
             }
             // The failure message is written into the combo box text itself.
@@ -246,10 +246,7 @@ namespace RFID_Test
             {
                 return;
             }
-            bool isfreGet = false;
-
-            isfreGet = (bool)PublicFunction.GetFrequency();
-            if (isfreGet == true)
+            if (PublicFunction.GetFrequency())
             {
                 // Mode 0x04 is the custom band; other modes are used directly as the list index,
                 // so modes 0 to 2 select the three presets.
@@ -279,16 +276,13 @@ namespace RFID_Test
             {
                 return;
             }
-            bool isSet = false;
-            Byte power;
             // List index 0 to 20 maps to 10 to 30 dBm; with nothing selected the index is -1 and
             // the value is 9.
-            power = (Byte)(cbPowerList.SelectedIndex + 10);
+            Byte power = (Byte)(cbPowerList.SelectedIndex + 10);
 
             DEMO.Public.DemoPublic.HexSingleByeToString((byte)(power | 0x80));
 
-            isSet = (bool)PublicFunction.SetPower(power);
-            if (isSet == true)
+            if (PublicFunction.SetPower(power))
             {
                 // The shared Power is updated only after the reader accepts the new value.
                 DemoPublic.Power = power;
@@ -307,10 +301,7 @@ namespace RFID_Test
             {
                 return;
             }
-            bool isPowerGet = false;
-
-            isPowerGet = (bool)PublicFunction.GetPower();
-            if (isPowerGet == true)
+            if (PublicFunction.GetPower())
             {
                 this.cbPowerList.Text = DemoPublic.Power.ToString() + " dBm";
             }
@@ -344,17 +335,16 @@ namespace RFID_Test
         }
         private void TrbBaseFre_Scroll(object sender, EventArgs e)
         {
-            int iMinus = 0;
             // Example: value 13 gives 13 * 125 = 1625 kHz, so iMinus = 1, the base is 841 MHz and
             // iBaseFreD = 625, shown as "841.625"; value 8 gives 1000 kHz, shown as "841.0".
-            iMinus = (TrbBaseFre.Value * 125) / 1000;
-            int iBaseFreI = 840 + (int)(iMinus);//(@MHz)
+            int iMinus = (TrbBaseFre.Value * 125) / 1000;
+            int iBaseFreI = 840 + iMinus;//(@MHz)
             int iBaseFreD = TrbBaseFre.Value * 125 - iMinus * 1000;//(KHz)
             // With iMinus reset to 0 the end frequency equals the base, because iBaseFreD is
             // always below 1000.
             iMinus = 0;
-            int iEndFreI = iBaseFreI + (int)((iMinus + iBaseFreD) / 1000);//(@MHz)
-            int iEndFreD = iMinus + (int)(iBaseFreD) - (int)((iMinus + iBaseFreD) / 1000) * 1000;//(KHz)
+            int iEndFreI = iBaseFreI + (iMinus + iBaseFreD) / 1000;//(@MHz)
+            int iEndFreD = iMinus + iBaseFreD - (iMinus + iBaseFreD) / 1000 * 1000;//(KHz)
             lbBaseFre.Text = iBaseFreI.ToString() + "." + iBaseFreD.ToString();
             lbEndFre.Text = iEndFreI.ToString() + "." + iEndFreD.ToString() + " MHz";
             // Kept for bnFreqSet_Click's custom branch.
