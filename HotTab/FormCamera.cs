@@ -468,9 +468,7 @@ namespace HotTab {
         }
 
         public int iVideoInputCount() {
-            DsDevice[] AllCameras;
-            AllCameras = DsDevice.GetDevicesOfCat(DirectShowLib.FilterCategory.VideoInputDevice);
-            return AllCameras.Length;
+            return DsDevice.GetDevicesOfCat(DirectShowLib.FilterCategory.VideoInputDevice).Length;
         }
 
         private void InitVideoInput() {
@@ -750,10 +748,8 @@ namespace HotTab {
             if (!bSnapshotAllow) return;
             if (CameraClickSecond > 0) return;
             string path = "";
-            string mName = "";
 			registryHandler.RegistryRead("CameraPictureStored",ref path);
-			mName = Getname() + ".jpg";
-            pictureName = path + "\\" + mName;
+            pictureName = path + "\\" + Getname() + ".jpg";
 			bgBoxMainSnapshot.Selected = true;
             if (!Directory.Exists(path)) {
                 try {
@@ -1325,7 +1321,6 @@ namespace HotTab {
 		}
 
         private void InitializeAttribute(HotTabRegistry registry) {
-			bool boolValue = true;
 			string registryValue = "";
             CameraFlashStatus = GlobalVariable.FlashControlType;
 			
@@ -1372,7 +1367,7 @@ namespace HotTab {
 				bgBoxMainFlashLight.Selected = false;
 				bgBoxRecordFlashLight.Selected = false;
 				currentFlashStatus = flashmode.flashOff;
-			} else if (isTurnOnCameraFlash == boolValue) {
+			} else if (isTurnOnCameraFlash == true) {
 				bgBoxMainFlashLight.Selected = true;
 				bgBoxRecordFlashLight.Selected = true;
 				currentFlashStatus = flashmode.flashOn;
@@ -1425,8 +1420,7 @@ namespace HotTab {
             string imgResolution = "";
             if (!registryHandler.RegistryRead("CameraPictureResolution", ref imgResolution))
             {
-                int videoDeviceID = 0;
-                videoDeviceID = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
+                int videoDeviceID = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
                 if ((videoDeviceID == 7)
                     || (videoDeviceID == 6)
                     || (videoDeviceID == 2)
@@ -1505,9 +1499,8 @@ namespace HotTab {
 				VIDEODEVICE = VIDEO_FRONT_DEVICE;
                 GlobalVariable.FlashControlType = 0;
 
-	            string imgResolution = "";
 	            //get default camera resolution.
-	            imgResolution = "1600 x 1200";
+	            string imgResolution = "1600 x 1200";
 	            registryHandler.RegistryWrite("CameraPictureResolution", imgResolution);
 	            
 	            string[] splitValue = imgResolution.Split('x');
