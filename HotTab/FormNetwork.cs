@@ -1244,9 +1244,7 @@ namespace HotTab
         
         public void DeviceUp(int iNowDevIndex)
         {
-            int iTargetDevIndex = -1;
-
-            iTargetDevIndex = GlobalVar.GlobalVariable.DeviceUp(iNowDevIndex);
+            int iTargetDevIndex = GlobalVar.GlobalVariable.DeviceUp(iNowDevIndex);
 
             if (iTargetDevIndex == 0)
             {
@@ -1293,9 +1291,7 @@ namespace HotTab
 
         public void DeviceDown(int iNowDevIndex)
         {
-            int iTargetDevIndex = -1;
-
-            iTargetDevIndex = GlobalVar.GlobalVariable.DeviceDown(iNowDevIndex);
+            int iTargetDevIndex = GlobalVar.GlobalVariable.DeviceDown(iNowDevIndex);
 
             if (iTargetDevIndex == 0)
             {
