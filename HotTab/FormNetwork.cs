@@ -1406,7 +1406,7 @@ namespace HotTab
             BGPanel tmpPanel = (BGPanel)sender;
 
             GlobalVar.GlobalVariable.DebugMessage("draleren",
-                "bgPanelNetwork_Click ==> " + tmpPanel.Name.ToString(), GlobalVar.GlobalVariable.bDebug);
+                "bgPanelNetwork_Click ==> " + tmpPanel.Name, GlobalVar.GlobalVariable.bDebug);
 
             if (tmpPanel == BGPanelSelectTmp)
             {
@@ -1442,7 +1442,7 @@ namespace HotTab
             }
             else
             {
-                BGPanelSelectTmp = (BGPanel)sender;
+                BGPanelSelectTmp = tmpPanel;
             }
 
             HotTabDLL.WinIO_ShowVolume();
