@@ -1175,7 +1175,7 @@ namespace HotTab {
 		private bool InitializeCameraDeviceSetting() {
 		    bool bResult = false;
 		    int videoDeviceID = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
-		    if (videoDeviceID == 9)
+		    if (videoDeviceID == (int)HOTTAB_CAMERA.ClearCam)
             {
                 if (VIDEOWIDTH == 1600 && VIDEOHEIGHT == 1200)
                 {
@@ -1421,20 +1421,20 @@ namespace HotTab {
             if (!registryHandler.RegistryRead("CameraPictureResolution", ref imgResolution))
             {
                 int videoDeviceID = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
-                if ((videoDeviceID == 7)
-                    || (videoDeviceID == 6)
-                    || (videoDeviceID == 2)
-                    || (videoDeviceID == 3)
-                    || (videoDeviceID == 4) 
-                    || (videoDeviceID == 5))
+                if ((videoDeviceID == (int)HOTTAB_CAMERA.OFilm_90D)
+                    || (videoDeviceID == (int)HOTTAB_CAMERA.oCam_Camera)
+                    || (videoDeviceID == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT)
+                    || (videoDeviceID == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT_RIGHT)
+                    || (videoDeviceID == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_1_RT) 
+                    || (videoDeviceID == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_1_RT_RIGHT))
                 {
                     imgResolution = "1600 x 1200";
                 }
-                else if (videoDeviceID == 8)
+                else if (videoDeviceID == (int)HOTTAB_CAMERA.ACER_Orbicore)
                 {
                     imgResolution = "1600 x 1200";
                 }
-                else if (videoDeviceID == 9)
+                else if (videoDeviceID == (int)HOTTAB_CAMERA.ClearCam)
                 {
                     imgResolution = "1920 x 1080";
                 }
