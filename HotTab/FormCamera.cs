@@ -789,15 +789,15 @@ namespace HotTab {
                 Image image = bmp;
 			    HotTabRegistry registry = new HotTabRegistry();
 			    string rotateStatus = "";
-			    uint iScreenRotation8;
+			    uint iScreenRotationStatus;
 			    if (registry.RegistryRead("RotationState", ref rotateStatus) && GlobalVariable.CameraRotateSupport == 1
 					&& GlobalVariable.CameraRotateNotCut == 0)
 			    {
-					iScreenRotation8 = Convert.ToUInt32(rotateStatus) + 1;
+					iScreenRotationStatus = Convert.ToUInt32(rotateStatus) + 1;
 					bool bExchage = false;
 					if (GlobalVariable.CameraRotateSupport == 1 && GlobalVariable.CameraRotateNotCut == 0)
 					{
-					    if (iScreenRotation8 == 1 || iScreenRotation8 == 3)
+					    if (iScreenRotationStatus == 1 || iScreenRotationStatus == 3)
 					    {
 					        bExchage = true;
 					    }
@@ -842,8 +842,8 @@ namespace HotTab {
 					if (registry.RegistryRead("RotationState", ref rotateStatus) && GlobalVariable.CameraRotateSupport == 3
 					    && GlobalVariable.CameraRotateNotCut == 0)
 					{
-					    iScreenRotation8 = Convert.ToUInt32(rotateStatus) + 1;
-					    if (iScreenRotation8 == 2 || iScreenRotation8 == 4)
+					    iScreenRotationStatus = Convert.ToUInt32(rotateStatus) + 1;
+					    if (iScreenRotationStatus == 2 || iScreenRotationStatus == 4)
 					    {
 					        iCutType = 2;
 					        bExchageSize = true;
@@ -904,8 +904,8 @@ namespace HotTab {
 						    }
 						    else if (GlobalVariable.CameraRotateSupport == 3 && GlobalVariable.CameraRotateNotCut == 0)
 						    {
-						        iScreenRotation8 = Convert.ToUInt32(rotateStatus) + 1;
-						        if (iScreenRotation8 == 2 || iScreenRotation8 == 4)
+						        iScreenRotationStatus = Convert.ToUInt32(rotateStatus) + 1;
+						        if (iScreenRotationStatus == 2 || iScreenRotationStatus == 4)
 						        {
 						            bmpExchage = bitmap = new Bitmap(pictureName);
 						            pre = new Preview(bmpExchage, 1, Top, Left, Width, Height);
@@ -968,7 +968,7 @@ namespace HotTab {
             return null;
         }
 
-        private void ImageCut(Image im, int type, string patch) {
+        private void ImageCut(Image im, int type, string path) {
             Bitmap sourceBmp = new Bitmap(im);
             Graphics sourceGraphics = Graphics.FromImage(sourceBmp);
             float imageWidth = sourceBmp.Width;
@@ -1005,7 +1005,7 @@ namespace HotTab {
             myEncoderParameter = new EncoderParameter(myEncoder, (long)VIDEOQUALITY);
             myEncoderParameters.Param[0] = myEncoderParameter;
             try {
-                cutBmp.Save(patch, myImageCodecInfo, myEncoderParameters);
+                cutBmp.Save(path, myImageCodecInfo, myEncoderParameters);
             } finally {
                 sourceGraphics.Dispose();
                 cutGraphics.Dispose();
