@@ -955,7 +955,7 @@ namespace HotTab
         private void InitFormNetworkSize()
         {
             int index;
-            int tmp = 0;
+            int row = 0;
 
             this.BackgroundImage = null;
             this.Width = 279;
@@ -1002,53 +1002,53 @@ namespace HotTab
             {
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 0)
                 {
-                    bgPanelNetworkWiFi.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkWiFi.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 1)
                 {
-                    bgPanelNetworkBluetooth.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkBluetooth.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 2)
                 {
-                    bgPanelNetwork3G.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetwork3G.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 3)
                 {
-                    bgPanelNetworkGPS.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkGPS.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 4)
                 {
-                    bgPanelNetworkWebcam.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkWebcam.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 5)
                 {
-                    bgPanelNetworkRFID.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkRFID.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 6)
                 {
-                    bgPanelNetworkAnt3G_Auto.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkAnt3G_Auto.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 7)
                 {
-                    bgPanelNetworkGPSAnt_Auto.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkGPSAnt_Auto.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 8)
                 {
-                    bgPanelNetworkIndicator.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkIndicator.Top = row * 53;
+                    row++;
                 }
                 if (GlobalVar.GlobalVariable.DeviceOrder[index] == 9)
                 {
-                    bgPanelNetworkBarcode.Top = tmp * 53;
-                    tmp++;
+                    bgPanelNetworkBarcode.Top = row * 53;
+                    row++;
                 }
             }
         }
