@@ -804,27 +804,27 @@ namespace HotTab
             GlobalVariable.DebugMessage("draleren", "FormCameraFullScreen_Resize start", GlobalVariable.bDebug);
             int width = base.Width;
             int height = base.Height;
-            int nLogicalScreenWidth_16_9 = (int)(height * 1.333);
+            int nLogicalScreenWidth_4_3 = (int)(height * 1.333);
             int nLogicalScreenHeight_4_3 = (int)(width / 1.333);
             int nGapSize = (int)(((float)(height)) * 0.05);
             bgBoxMainSnapshot.BringToFront();
-            if (nLogicalScreenWidth_16_9 <= width)
+            if (nLogicalScreenWidth_4_3 <= width)
             {
                 gMode = 0;
-                if (width - nLogicalScreenWidth_16_9 < 2 * (width / 6))
+                if (width - nLogicalScreenWidth_4_3 < 2 * (width / 6))
                 {
-                    nLogicalScreenWidth_16_9 = 4 * (width / 6);
-                    nLogicalScreenHeight_4_3 = (int)(nLogicalScreenWidth_16_9 / 1.333);
-                    panelReview.Width = nLogicalScreenWidth_16_9;
+                    nLogicalScreenWidth_4_3 = 4 * (width / 6);
+                    nLogicalScreenHeight_4_3 = (int)(nLogicalScreenWidth_4_3 / 1.333);
+                    panelReview.Width = nLogicalScreenWidth_4_3;
                     panelReview.Height = nLogicalScreenHeight_4_3;
-                    panelReview.Left = (width - nLogicalScreenWidth_16_9) / 2;
+                    panelReview.Left = (width - nLogicalScreenWidth_4_3) / 2;
                     panelReview.Top = (height - panelReview.Height) / 2;
                 }
                 else
                 {
-                    panelReview.Width = nLogicalScreenWidth_16_9 - nGapSize * 2;
+                    panelReview.Width = nLogicalScreenWidth_4_3 - nGapSize * 2;
                     panelReview.Height = height - nGapSize * 2;
-                    panelReview.Left = ((width - nLogicalScreenWidth_16_9) / 2) + nGapSize;
+                    panelReview.Left = ((width - nLogicalScreenWidth_4_3) / 2) + nGapSize;
                     panelReview.Top = (height - panelReview.Height) / 2;
                 }
                 bgPanelSnapshot.Left = panelReview.Right;
@@ -1488,19 +1488,19 @@ namespace HotTab
                 return;
             }
 
-            string videostored = "";
+            string picturestored = "";
             string m;
 
-            registryHandler.RegistryRead("CameraPictureStored", ref videostored);
+            registryHandler.RegistryRead("CameraPictureStored", ref picturestored);
             m = Getname() + ".jpg";
-            pictureName = videostored + "\\" + m;
+            pictureName = picturestored + "\\" + m;
             bgBoxMainSnapshot.Selected = true;
 
-            if (Directory.Exists(videostored) == false)
+            if (Directory.Exists(picturestored) == false)
             {
                 try
                 {
-                    Directory.CreateDirectory(videostored);
+                    Directory.CreateDirectory(picturestored);
                 }
                 catch(Exception ex)
                 {
@@ -1607,15 +1607,15 @@ namespace HotTab
         }
         private void InitializePicStored()
         {
-            string picpa = "";
-            registryHandler.RegistryRead("CameraPictureStored", ref picpa);
-            picpath.Text = picpa;
+            string picturestored = "";
+            registryHandler.RegistryRead("CameraPictureStored", ref picturestored);
+            picpath.Text = picturestored;
         }
         private void InitializeVideoStored()
         {
-            string videoSa = "";
-            registryHandler.RegistryRead("CameraVideoStored", ref videoSa);
-            videopath.Text = videoSa;
+            string videostored = "";
+            registryHandler.RegistryRead("CameraVideoStored", ref videostored);
+            videopath.Text = videostored;
         }
         private void bgBoxSetting_Click(object sender, EventArgs e)
         {
@@ -1756,8 +1756,8 @@ namespace HotTab
         /// </summary>
         /// <param name="im">Original image</param>
         /// <param name="type">0: full width, 1: 3/4 of the width, 2: 9/16 of the width</param>
-        /// <param name="patch">New image save path</param>
-        private void ImageCut(Image im, int type, string patch)
+        /// <param name="path">New image save path</param>
+        private void ImageCut(Image im, int type, string path)
         {
             Bitmap objBitmap = new Bitmap(im);
             Graphics g = Graphics.FromImage(objBitmap);
@@ -1807,7 +1807,7 @@ namespace HotTab
             myEncoderParameters.Param[0] = myEncoderParameter;
             try
             {
-                objBitmapLit.Save(patch, myImageCodecInfo, myEncoderParameters);
+                objBitmapLit.Save(path, myImageCodecInfo, myEncoderParameters);
             }
             finally
             {
@@ -1820,18 +1820,18 @@ namespace HotTab
 
         private void bgBoxFolderOpen_Click(object sender, EventArgs e)
         {
-            string videostored = "";
+            string folder = "";
             bgPanelResolution.Visible = false;
             bgPanelFlashControl.Visible = false;
             if (currentStatus == playmode.play)
             {
-                registryHandler.RegistryRead("CameraPictureStored", ref videostored);
+                registryHandler.RegistryRead("CameraPictureStored", ref folder);
             }
             else
             {
-                registryHandler.RegistryRead("CameraVideoStored", ref videostored);
+                registryHandler.RegistryRead("CameraVideoStored", ref folder);
             }
-            Process.Start(videostored);
+            Process.Start(folder);
         }
 
         private void bgBoxCameraSwitch_Click(object sender, EventArgs e)

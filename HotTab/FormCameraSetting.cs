@@ -612,8 +612,8 @@ namespace HotTab
 		/// </summary>
 		private void textBoxPreviewSecond_TextChanged(object sender, System.EventArgs e)
 		{
-			string s1 = "";
-			string s2 = "";
+			string digits = "";
+			string trimmed = "";
 
 			int iLen = textBoxPreviewSecond.Text.Length;
 			int iLen2 = 0;
@@ -624,30 +624,30 @@ namespace HotTab
 			for (i = 0 ; i < iLen ; i++)
 			{
 				if (Char.IsDigit(textBoxPreviewSecond.Text[i]))
-					s1 += textBoxPreviewSecond.Text[i];
+					digits += textBoxPreviewSecond.Text[i];
 			}
 			//---只接受數字，其他去除---//
 
 			//---最大值為9999 && 自動往後靠---//
-			iLen2 = s1.Length;
+			iLen2 = digits.Length;
 			if (iLen2 != 0)
 			{
 				if (iLen2 >= 4)
 				{
-					s2 += s1[iLen2-1-3];
-					s2 += s1[iLen2-1-2];
-					s2 += s1[iLen2-1-1];
-					s2 += s1[iLen2-1];
+					trimmed += digits[iLen2-1-3];
+					trimmed += digits[iLen2-1-2];
+					trimmed += digits[iLen2-1-1];
+					trimmed += digits[iLen2-1];
 				}
 				else
 				{
-					s2 = s1;
+					trimmed = digits;
 				}
 			}
 			else
-				s2 = "0";
+				trimmed = "0";
 
-			int ivalue = Convert.ToInt32(s2);
+			int ivalue = Convert.ToInt32(trimmed);
 
 			textBoxPreviewSecond.Text = ivalue.ToString();
 			// Puts the caret at the end, so the last four digits are what the user keeps typing
@@ -693,11 +693,11 @@ namespace HotTab
         {
             bool bCheck = false;
 
-            List<string> listTmp = HotTabCamera.GetListDecoder();
+            List<string> listDecoder = HotTabCamera.GetListDecoder();
 
-            for (int i = 0; i < listTmp.Count; i++)
+            for (int i = 0; i < listDecoder.Count; i++)
             {
-                if (listTmp[i] == "LAV Video Decoder")
+                if (listDecoder[i] == "LAV Video Decoder")
                 {
                     bCheck = true;
                     break;
