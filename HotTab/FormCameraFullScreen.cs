@@ -1328,8 +1328,7 @@ namespace HotTab
 
         private string Getname()
         {
-            string temp;
-            temp = DateTime.Now.Year.ToString();
+            string temp = DateTime.Now.Year.ToString();
             temp = temp + DateTime.Now.Month.ToString().PadLeft(2, '0');
             temp = temp + DateTime.Now.Day.ToString().PadLeft(2, '0');
             temp = temp + DateTime.Now.Hour.ToString().PadLeft(2, '0');
@@ -1489,11 +1488,9 @@ namespace HotTab
             }
 
             string picturestored = "";
-            string m;
 
             registryHandler.RegistryRead("CameraPictureStored", ref picturestored);
-            m = Getname() + ".jpg";
-            pictureName = picturestored + "\\" + m;
+            pictureName = picturestored + "\\" + Getname() + ".jpg";
             bgBoxMainSnapshot.Selected = true;
 
             if (Directory.Exists(picturestored) == false)
@@ -1543,10 +1540,9 @@ namespace HotTab
                 }
                 pictureBoxPreviewICON.Image = b;
 
-                Image im = b;
-                cam.CurrentImage = im;
+                cam.CurrentImage = b;
 
-                ImageCut(im, 0, FormCameraFullScreen.pictureName);
+                ImageCut(b, 0, FormCameraFullScreen.pictureName);
 
                 Cursor.Current = Cursors.Default;
 
@@ -1560,8 +1556,7 @@ namespace HotTab
         private static ImageCodecInfo GetEncoderInfo(String mimeType)
         {
             int j;
-            ImageCodecInfo[] encoders;
-            encoders = ImageCodecInfo.GetImageEncoders();
+            ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
             for (j = 0; j < encoders.Length; ++j)
             {
                 if (encoders[j].MimeType == mimeType)
@@ -1713,14 +1708,12 @@ namespace HotTab
 
         private void bgBoxExit_MouseEnter(object sender, EventArgs e)
         {
-            BGBox _this = (BGBox)sender;
-            _this.Selected = true;
+            ((BGBox)sender).Selected = true;
         }
 
         private void bgBoxExit_MouseLeave(object sender, EventArgs e)
         {
-            BGBox _this = (BGBox)sender;
-            _this.Selected = false;
+            ((BGBox)sender).Selected = false;
         }
 
         private void CameraReloadTimer_Tick(object sender, EventArgs e)
@@ -2083,8 +2076,7 @@ namespace HotTab
         private void buttonPictureStoredBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folder = new FolderBrowserDialog();
-            DialogResult result = folder.ShowDialog();
-            if (result == DialogResult.OK)
+            if (folder.ShowDialog() == DialogResult.OK)
             {
                 picpath.Text = folder.SelectedPath;
                 if (picpath.Text == @"C:\")
@@ -2099,8 +2091,7 @@ namespace HotTab
         private void buttonVideoStoredBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folder = new FolderBrowserDialog();
-            DialogResult result = folder.ShowDialog();
-            if (result == DialogResult.OK)
+            if (folder.ShowDialog() == DialogResult.OK)
             {
                 videopath.Text = folder.SelectedPath;
                 if (videopath.Text == @"C:\")
@@ -2232,8 +2223,7 @@ namespace HotTab
             GlobalVariable.DebugMessage("draleren", "CheckDecoder start", GlobalVariable.bDebug);
             bool found = false;
             List<string> list = HotTabCamera.GetListDecoder();
-            int len = list.Count;
-            for (int i = 0; i < len; i++)
+            for (int i = 0; i < list.Count; i++)
             {
                 if (list[i] == "LAV Video Decoder")
                 {

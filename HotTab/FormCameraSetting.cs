@@ -421,10 +421,9 @@ namespace HotTab
             registryHandler.RegistryRead("CameraPreviewSecondTmp", ref CameraPreviewSecondTmp);
 
 
-            int itmp = Convert.ToInt32(CameraPreviewSecond);
             // Example: stored -1 and Tmp 30 gives a checked box with 30 shown but disabled; stored
             // 10 with no Tmp key falls back to showing 10.
-            if (itmp < 0) 
+            if (Convert.ToInt32(CameraPreviewSecond) < 0) 
             {
                 checkBoxAlwaysShowPreview.Checked = true;
 
@@ -647,9 +646,7 @@ namespace HotTab
 			else
 				trimmed = "0";
 
-			int ivalue = Convert.ToInt32(trimmed);
-
-			textBoxPreviewSecond.Text = ivalue.ToString();
+			textBoxPreviewSecond.Text = Convert.ToInt32(trimmed).ToString();
 			// Puts the caret at the end, so the last four digits are what the user keeps typing
 			// into.
 			textBoxPreviewSecond.Select(textBoxPreviewSecond.Text.Length, 0);
