@@ -1188,8 +1188,8 @@ namespace HotTab
             int camType;
             if (!registryHandler.RegistryRead("CameraPictureResolution", ref res))
             {
-                camType = HotTabCamera.HotTabCameraGetDeviceId(0);
-                if(camType == 6 || camType == 2 || camType == 3 || camType == 4)
+                camType = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
+                if(camType == (int)CameraDeviceIdList.AV3850A22_SB_4B0 || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT_RIGHT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_1_RT)
                 {
                     res = "1600 x 1200";
                 }
@@ -1307,7 +1307,7 @@ namespace HotTab
                 {
                     cam.Dispose();
                 }
-                cam = new HotTabCamera(0, VIDEOWIDTH, VIDEOHEIGHT, VIDEOBITSPERPIXEL, panelReview);
+                cam = new HotTabCamera(VIDEODEVICE, VIDEOWIDTH, VIDEOHEIGHT, VIDEOBITSPERPIXEL, panelReview);
                 ret = true;
             }
             catch (Exception ex)
@@ -1993,8 +1993,8 @@ namespace HotTab
         {
             if (currentStatus == playmode.play)
             {
-                int type = HotTabCamera.HotTabCameraGetDeviceId(0);
-                if(type == 6)
+                int type = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
+                if(type == (int)CameraDeviceIdList.AV3850A22_SB_4B0)
                 {
                     gResolution = 4;
                     bgPanelMainCamera_SizeChanged(null, null);
