@@ -2434,10 +2434,10 @@ namespace HotTab
                     {
                         iSkipNotifyECBrightness++;
                         GlobalVar.GlobalVariable.DebugMessage("draleren", "SetBrightness SetDisplayBrightnessV [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
-                        ret = SetDisplayBrightnessV((byte)BrightnessListArray[bValue]);
+                        ret = SetDisplayBrightnessV(BrightnessListArray[bValue]);
                         if (!ret) 
                         {
-                            ret = SetWmiBrightness((byte)BrightnessListArray[bValue]);
+                            ret = SetWmiBrightness(BrightnessListArray[bValue]);
                         } 
                         GlobalVar.GlobalVariable.DebugMessage("draleren", "SetBrightness SetDisplayBrightnessV [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
                     }
@@ -2471,10 +2471,10 @@ namespace HotTab
                     {
                         iSkipNotifyECBrightness++;
                         GlobalVar.GlobalVariable.DebugMessage("draleren", "SetBrightness SetDisplayBrightnessV [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
-                        ret = SetDisplayBrightnessValue((byte)BrightnessListArray[bValue],iMode);
+                        ret = SetDisplayBrightnessValue(BrightnessListArray[bValue],iMode);
                         if (!ret)
                         {
-                            ret = SetWmiBrightness((byte)BrightnessListArray[bValue]);
+                            ret = SetWmiBrightness(BrightnessListArray[bValue]);
                         }
                         GlobalVar.GlobalVariable.DebugMessage("draleren", "SetBrightness SetDisplayBrightnessV [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
                     }
@@ -2563,10 +2563,10 @@ namespace HotTab
                             uiPMBrightness = bValue;
                             iSkipNotifyECBrightness++;
                             GlobalVar.GlobalVariable.DebugMessage("draleren", "BrightnessFromWinIO [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
-                            ret = SetDisplayBrightnessV((byte)BrightnessListArray[bValue]);
+                            ret = SetDisplayBrightnessV(BrightnessListArray[bValue]);
                             if (!ret)
                             {
-                                ret = SetWmiBrightness((byte)BrightnessListArray[bValue]);
+                                ret = SetWmiBrightness(BrightnessListArray[bValue]);
                             }
                             GlobalVar.GlobalVariable.DebugMessage("draleren", "BrightnessFromWinIO [" + bValue.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
                         }
