@@ -2679,7 +2679,7 @@ namespace HotTab
         }
         public static void KeyboardF11UpButton_Click()
         {
-            keybd_event(0x7A, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+            keybd_event(0x7A, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
         }
         public static bool HotKey_CameraRotation(uint rotationAngle)
         {
@@ -2692,23 +2692,23 @@ namespace HotTab
                 {
                     case 0:
                         keybd_event(0x33, 0x00, (0x0000)/*key press in */, (0));
-                        keybd_event(0x33, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+                        keybd_event(0x33, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
                         break;
                     case 90:
                         keybd_event(0x34, 0x00, (0x0000)/*key press in */, (0));
-                        keybd_event(0x34, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+                        keybd_event(0x34, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
                         break;
                     case 180:
                         keybd_event(0x31, 0x00, (0x0000)/*key press in */, (0));
-                        keybd_event(0x31, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+                        keybd_event(0x31, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
                         break;
                     case 270:
                         keybd_event(0x32, 0x00, (0x0000)/*key press in */, (0));
-                        keybd_event(0x32, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+                        keybd_event(0x32, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
                         break;
                 }
-                keybd_event(0xA2, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
-                keybd_event(0xA4, 0x00, (0x0000 /*key press in */ | 0x0002)/*key lift up*/, (0));
+                keybd_event(0xA2, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
+                keybd_event(0xA4, 0x00, (0x0000 /*key press in */ | KEYEVENTF_KEYUP)/*key lift up*/, (0));
                 bIsScreenRotating = false;
                 return true;
             }
