@@ -677,7 +677,6 @@ namespace HotTab
         static public bool WinIO_ReadFromECSpace(uint bAddress, out uint bValue)
         {
             bool bStatus = false;
-            uint uiData = bAddress;
             uint uiRead = 0x00;
 
             bValue = uiRead;
@@ -706,7 +705,7 @@ namespace HotTab
                     {
                         Sleep(10);
                     }
-                    while (!SetPortVal(KBC_HIF2_DATA, uiData, 1))
+                    while (!SetPortVal(KBC_HIF2_DATA, bAddress, 1))
                     {
                         Sleep(10);
                     }
@@ -749,7 +748,7 @@ namespace HotTab
                     {
                         Sleep(10);
                     }
-                    while (!SetPortValExV(KBC_HIF2_DATA, uiData, 1))
+                    while (!SetPortValExV(KBC_HIF2_DATA, bAddress, 1))
                     {
                         Sleep(10);
                     }
@@ -777,8 +776,6 @@ namespace HotTab
 
         static public bool WinIO_WriteToECSpace(uint bAddress, uint bValue)
         {
-            uint uiData = bAddress;
-            uint uiCommand = bValue;
             int iCount = -1;
             bool ret = false;
          
@@ -799,7 +796,7 @@ namespace HotTab
                     iCount = -1; ret = false;
                     do
                     {
-                        ret = SetPortVal(KBC_HIF2_DATA, uiData, 1);
+                        ret = SetPortVal(KBC_HIF2_DATA, bAddress, 1);
                         Sleep(40);
                         iCount++;
                     } while ((!ret) && (iCount < 10));
@@ -810,7 +807,7 @@ namespace HotTab
                     iCount = -1; ret = false;
                     do
                     {
-                        ret = SetPortVal(KBC_HIF2_DATA, uiCommand, 1);
+                        ret = SetPortVal(KBC_HIF2_DATA, bValue, 1);
                         Sleep(30);
                         iCount++;
                         if (ret)
@@ -834,7 +831,7 @@ namespace HotTab
                     iCount = -1; ret = false;
                     do
                     {
-                        ret = SetPortValExV(KBC_HIF2_DATA, uiData, 1);
+                        ret = SetPortValExV(KBC_HIF2_DATA, bAddress, 1);
                         Sleep(40);
                         iCount++;
                     } while ((!ret) && (iCount < 10));
@@ -845,7 +842,7 @@ namespace HotTab
                     iCount = -1; ret = false;
                     do
                     {
-                        ret = SetPortValExV(KBC_HIF2_DATA, uiCommand, 1);
+                        ret = SetPortValExV(KBC_HIF2_DATA, bValue, 1);
                         Sleep(30);
                         iCount++;
                     } while ((!ret) && (iCount < 10));
@@ -1141,19 +1138,17 @@ namespace HotTab
         {
             bool bBattery1 = false;
             bool bBattery2 = false;
-            int ret, ACStatus;
+            int ACStatus;
             uint uiValue;
             List<string> listPercent = new List<string>();
             if (!WinIO_ReadFromECSpace(0x1A, out uiValue)) return listPercent;
             ACStatus = (int)uiValue;
 
-            ret = 0x10;
-            if ((ACStatus & ret) > 0)
+            if ((ACStatus & 0x10) > 0)
             {
                 bBattery1 = true;
             }
-            ret = 0x40;
-            if ((ACStatus & ret) > 0)
+            if ((ACStatus & 0x40) > 0)
             {
                 bBattery2 = true;
             }
@@ -2370,8 +2365,7 @@ namespace HotTab
         static public bool InitBrightness(IntPtr handle, uint uiBrightnessLevel) 
         {
             GlobalVar.GlobalVariable.DebugMessage("draleren", "InitBrightness [" + uiBrightnessLevel.ToString() + "]", GlobalVar.GlobalVariable.bDebug);
-            bool ret = false;
-            ret = InitMonitorControl();
+            bool ret = InitMonitorControl();
             switch (OSName)
             {
                 case "XP":
@@ -2741,9 +2735,8 @@ namespace HotTab
             }
             else
             {
-                bool bRet = false;
                 uint uiOSDirection = 0;
-                bRet = Check_Current_OSDirection(out uiOSDirection);
+                bool bRet = Check_Current_OSDirection(out uiOSDirection);
                 if (bRet) 
                 {
                     uiOSDirection *= 90;
@@ -3309,8 +3302,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1ChargingVoltageLow, out uiRetValue);
             if (bRet)
             {
@@ -3318,8 +3309,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1ChargingVoltageHigh, out uiRetValue);
             if (bRet)
             {
@@ -3335,8 +3324,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1RemainingCapacityLow, out uiRetValue);
             if (bRet)
             {
@@ -3344,8 +3331,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1RemainingCapacityHigh, out uiRetValue);
             if (bRet)
             {
@@ -3361,8 +3346,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1CurrentLow, out uiRetValue);
             if (bRet)
             {
@@ -3370,8 +3353,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1CurrentHigh, out uiRetValue);
             if (bRet)
             {
@@ -3387,8 +3368,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1FullChargeCapacityLow, out uiRetValue);
             if (bRet)
             {
@@ -3396,8 +3375,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1FullChargeCapacityHigh, out uiRetValue);
             if (bRet)
             {
@@ -3413,8 +3390,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1StatusLow, out uiRetValue);
             if (bRet)
             {
@@ -3422,8 +3397,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt16(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery1StatusHigh, out uiRetValue);
             if (bRet)
             {
@@ -3440,8 +3413,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2CurrentLow, out uiRetValue);
             if (bRet)
             {
@@ -3449,8 +3420,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2CurrentHigh, out uiRetValue);
             if (bRet)
             {
@@ -3466,8 +3435,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2RemainingCapacityLow, out uiRetValue);
             if (bRet)
             {
@@ -3475,8 +3442,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2RemainingCapacityHigh, out uiRetValue);
             if (bRet)
             {
@@ -3492,8 +3457,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2ChargingVoltageLow, out uiRetValue);
             if (bRet)
             {
@@ -3501,8 +3464,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2ChargingVoltageHigh, out uiRetValue);
             if (bRet)
             {
@@ -3518,8 +3479,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2FullChargeCapacityLow, out uiRetValue);
             if (bRet)
             {
@@ -3527,8 +3486,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt32(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2FullChargeCapacityHigh, out uiRetValue);
             if (bRet)
             {
@@ -3544,8 +3501,6 @@ namespace HotTab
             bool bRet = false;
             uint uiRetValue = 0;
             int p1, p2;
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2StatusLow, out uiRetValue);
             if (bRet)
             {
@@ -3553,8 +3508,6 @@ namespace HotTab
                 return false;
             }
             p1 = Convert.ToInt16(uiRetValue);
-            uiRetValue = 0;
-            bRet = false;
             bRet = WinIO_ReadFromECSpace((uint)Misc.ECRegister.REG_Battery2StatusHigh, out uiRetValue);
             if (bRet)
             {
@@ -3584,7 +3537,6 @@ namespace HotTab
         static private int GetByteLen(byte[] array)
         {
             int i = 0, n = 0;
-            n = 0;
             for (i = 0; i < array.Length; i++)
             {
                 if (array[i] == 0)
