@@ -2290,22 +2290,22 @@ namespace HotTab
                     iSelect = i + 1;
                     break;
                 }
-                int len = BrightnessListArray[i] + (BrightnessListArray[i + 1] - BrightnessListArray[i]) / 2;
+                int iMiddle = BrightnessListArray[i] + (BrightnessListArray[i + 1] - BrightnessListArray[i]) / 2;
 
-                int Back1 = BrightnessListArray[i] * 10;
-                int Back2 = BrightnessListArray[i + 1] * 10;
-                int test = (Back2 - Back1) / 2;
-                int String10 = test % 10;
-                if (String10 >= 5)
+                int iLevel10 = BrightnessListArray[i] * 10;
+                int iNextLevel10 = BrightnessListArray[i + 1] * 10;
+                int iHalfGap10 = (iNextLevel10 - iLevel10) / 2;
+                int iHalfGapTenth = iHalfGap10 % 10;
+                if (iHalfGapTenth >= 5)
                 {
-                    len++;
+                    iMiddle++;
                 }
-                if (Value >= len && Value < BrightnessListArray[i + 1])
+                if (Value >= iMiddle && Value < BrightnessListArray[i + 1])
                 {
                     iSelect = i + 1;
                     break;
                 }
-                if (Value < len && Value > BrightnessListArray[i])
+                if (Value < iMiddle && Value > BrightnessListArray[i])
                 {
                     iSelect = i;
                     break;
@@ -2764,7 +2764,7 @@ namespace HotTab
                 return true;
             }
         }
-        public static bool Check_OSDirection(out uint iTmp)
+        public static bool Check_OSDirection(out uint uiOSDirection)
         {
             uint hotkeycount = 0;
             if (GlobalVar.GlobalVariable.HotKeyOrientation >= 1 && GlobalVar.GlobalVariable.HotKeyOrientation <= 4)
@@ -2772,7 +2772,7 @@ namespace HotTab
                 hotkeycount = (uint)(GlobalVar.GlobalVariable.HotKeyOrientation - 1);
             }
 
-            iTmp = 0;
+            uiOSDirection = 0;
             Type type = typeof(SystemInformation);
             PropertyInfo[] pis = type.GetProperties();
             for (int i = 0; i < pis.Length; ++i)
@@ -2783,28 +2783,28 @@ namespace HotTab
                     switch (obj.ToString())
                     {
                         case "Angle0":
-                            iTmp = 0;
-                            iTmp = (iTmp + hotkeycount) % 4;
-                            WinIO_SetOSDirectionToEC(iTmp);
-                            iTmp = 0;
+                            uiOSDirection = 0;
+                            uiOSDirection = (uiOSDirection + hotkeycount) % 4;
+                            WinIO_SetOSDirectionToEC(uiOSDirection);
+                            uiOSDirection = 0;
                             break;
                         case "Angle90":
-                            iTmp = 1;
-                            iTmp = (iTmp + hotkeycount) % 4;
-                            WinIO_SetOSDirectionToEC(iTmp);
-                            iTmp = 1;
+                            uiOSDirection = 1;
+                            uiOSDirection = (uiOSDirection + hotkeycount) % 4;
+                            WinIO_SetOSDirectionToEC(uiOSDirection);
+                            uiOSDirection = 1;
                             break;
                         case "Angle180":
-                            iTmp = 2;
-                            iTmp = (iTmp + hotkeycount) % 4;
-                            WinIO_SetOSDirectionToEC(iTmp);
-                            iTmp = 2;
+                            uiOSDirection = 2;
+                            uiOSDirection = (uiOSDirection + hotkeycount) % 4;
+                            WinIO_SetOSDirectionToEC(uiOSDirection);
+                            uiOSDirection = 2;
                             break;
                         case "Angle270":
-                            iTmp = 3;
-                            iTmp = (iTmp + hotkeycount) % 4;
-                            WinIO_SetOSDirectionToEC(iTmp);
-                            iTmp = 3;
+                            uiOSDirection = 3;
+                            uiOSDirection = (uiOSDirection + hotkeycount) % 4;
+                            WinIO_SetOSDirectionToEC(uiOSDirection);
+                            uiOSDirection = 3;
                             break;
                     }
 
@@ -2816,9 +2816,9 @@ namespace HotTab
 
             return false;
         }
-        public static bool Check_Current_OSDirection(out uint iTmp)
+        public static bool Check_Current_OSDirection(out uint uiOSDirection)
         {
-            iTmp = 0;
+            uiOSDirection = 0;
             Type type = typeof(SystemInformation);
             PropertyInfo[] pis = type.GetProperties();
             for (int i = 0; i < pis.Length; ++i)
@@ -2829,16 +2829,16 @@ namespace HotTab
                     switch (obj.ToString())
                     {
                         case "Angle0":
-                            iTmp = 0;
+                            uiOSDirection = 0;
                             break;
                         case "Angle90":
-                            iTmp = 1;
+                            uiOSDirection = 1;
                             break;
                         case "Angle180":
-                            iTmp = 2;
+                            uiOSDirection = 2;
                             break;
                         case "Angle270":
-                            iTmp = 3;
+                            uiOSDirection = 3;
                             break;
                         default:
                              return false;
@@ -2860,7 +2860,7 @@ namespace HotTab
             int height = 0;
             DEVMODE devMode = new DEVMODE();
             devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
-            int iTmp = -1;
+            int iResult = -1;
             if (EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref devMode))
             {
                 switch (devMode.dmDisplayOrientation)
@@ -2889,7 +2889,7 @@ namespace HotTab
                 {
                     return false;
                 }
-                while (iTmp != DisplayResults.DISP_CHANGE_SUCCESSFUL)
+                while (iResult != DisplayResults.DISP_CHANGE_SUCCESSFUL)
                 {
                     if (index == (Resolution_Width.Length - 1))
                     {
@@ -2910,7 +2910,7 @@ namespace HotTab
                             break;
                     }
                     devMode.dmFields = HotTabDLL.DM_PELSWIDTH | HotTabDLL.DM_PELSHEIGHT | HotTabDLL.DM_DISPLAYFREQUENCY;
-                    iTmp = ChangeDisplaySettings(ref devMode, 0);
+                    iResult = ChangeDisplaySettings(ref devMode, 0);
 
                 }
                 return true;
@@ -2925,7 +2925,7 @@ namespace HotTab
             int height = 0;
             DEVMODE devMode = new DEVMODE();
             devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
-            int iTmp = -1;
+            int iResult = -1;
             if (EnumDisplaySettings(0, EnumSettings.EnumCurrentSettings, ref devMode))
             {
                 switch (devMode.dmDisplayOrientation)
@@ -2954,7 +2954,7 @@ namespace HotTab
                 {
                     return false;
                 }
-                while (iTmp != DisplayResults.DISP_CHANGE_SUCCESSFUL)
+                while (iResult != DisplayResults.DISP_CHANGE_SUCCESSFUL)
                 {
                     if (index == 0)
                     {
@@ -2975,7 +2975,7 @@ namespace HotTab
                             break;
                     }
                     devMode.dmFields = HotTabDLL.DM_PELSWIDTH | HotTabDLL.DM_PELSHEIGHT | HotTabDLL.DM_DISPLAYFREQUENCY;
-                    iTmp = ChangeDisplaySettings(ref devMode, 0);
+                    iResult = ChangeDisplaySettings(ref devMode, 0);
                 }
                 return true;
             }
@@ -3113,8 +3113,8 @@ namespace HotTab
             List<string> retInfo = new List<string>();
             uint ACBatteryStatus = 0;
             int iTempResult;
-            uint outvalue1 = 0;
-            uint outvalue2 = 0;
+            uint uiRemainingCapacity = 0;
+            uint uiFullChargeCapacity = 0;
             int percentvalue;
             bool bFind = false;
             int iCount = 0;
@@ -3136,11 +3136,11 @@ namespace HotTab
                                 break;
                             case 16:    //1 - battery is present & AC is present
 
-                                outvalue1 = 0;
-                                outvalue2 = 0;
+                                uiRemainingCapacity = 0;
+                                uiFullChargeCapacity = 0;
 
-                                if (!GetBattery1RemainingCapacity(out outvalue1) || !GetBattery1FullChargeCapacity(out outvalue2)) break;
-                                percentvalue = (int)Math.Round((float)outvalue1 / (float)outvalue2 * 100, 0, MidpointRounding.AwayFromZero);
+                                if (!GetBattery1RemainingCapacity(out uiRemainingCapacity) || !GetBattery1FullChargeCapacity(out uiFullChargeCapacity)) break;
+                                percentvalue = (int)Math.Round((float)uiRemainingCapacity / (float)uiFullChargeCapacity * 100, 0, MidpointRounding.AwayFromZero);
 
                                 if (percentvalue < 0 || percentvalue > 100) break;
                                 retInfo.Add(percentvalue.ToString());
@@ -3148,11 +3148,11 @@ namespace HotTab
                                 break;
                             case 64:    //2 - battery is present & AC is present
 
-                                outvalue1 = 0;
-                                outvalue2 = 0;
+                                uiRemainingCapacity = 0;
+                                uiFullChargeCapacity = 0;
 
-                                if (!GetBattery2RemainingCapacity(out outvalue1) || !GetBattery2FullChargeCapacity(out outvalue2)) break;
-                                percentvalue = (int)Math.Round((float)outvalue1 / (float)outvalue2 * 100, 0, MidpointRounding.AwayFromZero);
+                                if (!GetBattery2RemainingCapacity(out uiRemainingCapacity) || !GetBattery2FullChargeCapacity(out uiFullChargeCapacity)) break;
+                                percentvalue = (int)Math.Round((float)uiRemainingCapacity / (float)uiFullChargeCapacity * 100, 0, MidpointRounding.AwayFromZero);
 
                                 if (percentvalue < 0 || percentvalue > 100) break;
                                 retInfo.Add(percentvalue.ToString());
@@ -3160,12 +3160,12 @@ namespace HotTab
                                 break;
                             case 80:    //3 - both battery 1 and battery 2 are present & AC is present
                                 bool b1 = false;
-                                outvalue1 = 0;
-                                outvalue2 = 0;
+                                uiRemainingCapacity = 0;
+                                uiFullChargeCapacity = 0;
 
-                                if (GetBattery1RemainingCapacity(out outvalue1) && GetBattery1FullChargeCapacity(out outvalue2))
+                                if (GetBattery1RemainingCapacity(out uiRemainingCapacity) && GetBattery1FullChargeCapacity(out uiFullChargeCapacity))
                                 {
-                                    percentvalue = (int)Math.Round((float)outvalue1 / (float)outvalue2 * 100, 0, MidpointRounding.AwayFromZero);
+                                    percentvalue = (int)Math.Round((float)uiRemainingCapacity / (float)uiFullChargeCapacity * 100, 0, MidpointRounding.AwayFromZero);
 
                                     if (!(percentvalue < 0 || percentvalue > 100))
                                     {
@@ -3175,12 +3175,12 @@ namespace HotTab
                                 }
                                 if (b1)
                                 {
-                                    outvalue1 = 0;
-                                    outvalue2 = 0;
+                                    uiRemainingCapacity = 0;
+                                    uiFullChargeCapacity = 0;
 
-                                    if (GetBattery2RemainingCapacity(out outvalue1) && GetBattery2FullChargeCapacity(out outvalue2))
+                                    if (GetBattery2RemainingCapacity(out uiRemainingCapacity) && GetBattery2FullChargeCapacity(out uiFullChargeCapacity))
                                     {
-                                        percentvalue = (int)Math.Round((float)outvalue1 / (float)outvalue2 * 100, 0, MidpointRounding.AwayFromZero);
+                                        percentvalue = (int)Math.Round((float)uiRemainingCapacity / (float)uiFullChargeCapacity * 100, 0, MidpointRounding.AwayFromZero);
 
                                         if (!(percentvalue < 0 || percentvalue > 100))
                                         {
@@ -3209,7 +3209,7 @@ namespace HotTab
             GlobalVar.GlobalVariable.DebugMessage("draleren", "GetBatteryInformationCount[EC] start", GlobalVar.GlobalVariable.bDebug);
             uint ACBatteryStatus = 0;
             int iTempResult;
-            int s = 0;
+            int iBatteryCount = 0;
             bool bFind = false;
             int iCount = 0;
             while (!bFind && iCount < 3)
@@ -3225,19 +3225,19 @@ namespace HotTab
                         switch (iTempResult)
                         {
                             case 0:     //AC adapter not present (using battery only)//return value from battery 1 - no reading from E6
-                                s = 0;
+                                iBatteryCount = 0;
                                 bFind = true;
                                 break;
                             case 16:    //1 - battery is present & AC is present
-                                s = 1;
+                                iBatteryCount = 1;
                                 bFind = true;
                                 break;
                             case 64:    //2 - battery is present & AC is present
-                                s = 1;
+                                iBatteryCount = 1;
                                 bFind = true;
                                 break;
                             case 80:    //3 - both battery 1 and battery 2 are present & AC is present
-                                s = 2;
+                                iBatteryCount = 2;
                                 bFind = true;
                                 break;
                         } //end of switch(iTempResult)
@@ -3248,7 +3248,7 @@ namespace HotTab
                 }
             }
             GlobalVar.GlobalVariable.DebugMessage("draleren", "GetBatteryInformationCount[EC] end " + bFind.ToString(), GlobalVar.GlobalVariable.bDebug);
-            return s;
+            return iBatteryCount;
         }
         public static bool GetBatteryExist(int sel)
         {
@@ -3574,7 +3574,7 @@ namespace HotTab
         public static bool WinIO2_GetSMBIOS_SS(out string serialNo)
         {
             string[] sArray = new string[5];
-            string tmp = "";
+            string sUpperSerialNo = "";
             serialNo = "N/A";
             sArray[0] = "TO BE F";
             sArray[1] = "18BIT SC";
@@ -3589,10 +3589,10 @@ namespace HotTab
                 if (iLen != 0)
                 {
                     serialNo = System.Text.Encoding.ASCII.GetString(data, 0, iLen) + "\r\n";
-                    tmp = serialNo.ToUpper();
+                    sUpperSerialNo = serialNo.ToUpper();
                     for (int i = 0; i < sArray.Length; i++)
                     {
-                        if (tmp.IndexOf(sArray[i]) != -1)
+                        if (sUpperSerialNo.IndexOf(sArray[i]) != -1)
                         {
                             serialNo = "N/A"; break;
                         }
