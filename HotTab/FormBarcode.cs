@@ -20,7 +20,7 @@ namespace HotTab
 		private const byte BCD = 0x60;
 		private int timeOfScanStop = -1;
 
-		private OptioconBarCode barCodeReader;
+		private OpticonBarCode barCodeReader;
 
 		[DllImport ("user32.dll", EntryPoint="RegisterWindowMessage", CharSet=CharSet.Auto, SetLastError=true)]
 		private static extern uint RegisterWindowMessage (string lpString);
@@ -303,7 +303,7 @@ namespace HotTab
 			
 			if (barCodeReader == null)
 			{
-				barCodeReader = new OptioconBarCode();
+				barCodeReader = new OpticonBarCode();
 			}
 			
 			barCodeReader.initinalBarCode();

@@ -12,7 +12,7 @@ using GlobalVar;
 
 namespace HotTab
 {
-    public class OptioconBarCode
+    public class OpticonBarCode
     {
         private const int MDI3100 = 3;
         private const int ISCP = 4;
