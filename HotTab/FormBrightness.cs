@@ -485,11 +485,11 @@ namespace HotTab
                 {
                     try
                     {
-                        // Posts message 32832 to the top-level window titled HotTab and releases
+                        // Posts WM_HOTTAB_SETTING_CANCEL to the top-level window titled HotTab and releases
                         // menu mode; this form is not hidden here. Any exception from these native
                         // calls is swallowed, so the timer keeps running.
                         int ptr = HotTabDLL.FindWindow(null, "HotTab");
-                        HotTabDLL.PostMessage(ptr, 32832, 0, 0);
+                        HotTabDLL.PostMessage(ptr, HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
                         //Release Menu Mode state
                         HotTabDLL.WinIO_SetMenuModeState(0);
                         

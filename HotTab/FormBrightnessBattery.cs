@@ -301,7 +301,7 @@ private void timer1_Tick(object sender, EventArgs e)
             try{
                 int windowHandle;
                 windowHandle=HotTabDLL.FindWindow(null, "HotTab");
-                HotTabDLL.PostMessage(windowHandle, 0x8040, 0, 0);
+                HotTabDLL.PostMessage(windowHandle, HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
                 HotTabDLL.WinIO_SetMenuModeState(0);
             }
             catch{}
