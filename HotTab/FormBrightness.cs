@@ -488,8 +488,7 @@ namespace HotTab
                         // Posts WM_HOTTAB_SETTING_CANCEL to the top-level window titled HotTab and releases
                         // menu mode; this form is not hidden here. Any exception from these native
                         // calls is swallowed, so the timer keeps running.
-                        int ptr = HotTabDLL.FindWindow(null, "HotTab");
-                        HotTabDLL.PostMessage(ptr, HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
+                        HotTabDLL.PostMessage(HotTabDLL.FindWindow(null, "HotTab"), HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
                         //Release Menu Mode state
                         HotTabDLL.WinIO_SetMenuModeState(0);
                         

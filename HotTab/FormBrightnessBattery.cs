@@ -299,9 +299,7 @@ private void timer1_Tick(object sender, EventArgs e)
         if (this.timeOfHideBrightnessBatteryForm==0)
         {
             try{
-                int windowHandle;
-                windowHandle=HotTabDLL.FindWindow(null, "HotTab");
-                HotTabDLL.PostMessage(windowHandle, HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
+                HotTabDLL.PostMessage(HotTabDLL.FindWindow(null, "HotTab"), HotTabConstant.WM_HOTTAB_SETTING_CANCEL, 0, 0);
                 HotTabDLL.WinIO_SetMenuModeState(0);
             }
             catch{}
