@@ -276,7 +276,7 @@ namespace HotTab
 		// define FormBarCode Function
 		public void ShowForm()
 		{
-			if (GlobalVariable.OemSpecialVersion == 1u)
+			if (GlobalVariable.OemSpecialVersion == 1)
 			{
 				this.Visible = false;
 			}
