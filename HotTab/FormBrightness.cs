@@ -69,7 +69,7 @@ namespace HotTab
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxBrightnessBar)).BeginInit();
             this.SuspendLayout();
             // 
-            // --- gbBg_depolyment --- bgPanelBrightness
+            // bgPanelBrightness
             // 
             this.bgPanelBrightness.BackColor = System.Drawing.Color.Transparent;
             this.bgPanelBrightness.BackgroundImage = global::HotTab.Properties.Resources.EN_Background_BrightnessEx;
@@ -87,7 +87,7 @@ namespace HotTab
             this.bgPanelBrightness.UseBackgroundCutting = false;
             this.bgPanelBrightness.MouseClick += new System.Windows.Forms.MouseEventHandler(bgPanelBrightness_MouseClick);
             // 
-            // --- gbBox_depolyment --- bgBoxClosedButtonPress
+            // bgBoxClosedButtonPress
             // 
             this.bgBoxClosedButtonPress.BackgroundImageMode = GUIComponentLib.ImageOperationMode.Stretch;
             this.bgBoxClosedButtonPress.BoxGroup = null;
@@ -104,7 +104,7 @@ namespace HotTab
             this.bgBoxClosedButtonPress.UnselectedBackgroundPicture = global::HotTab.Properties.Resources.EN_Closed_TS;
             this.bgBoxClosedButtonPress.Click += new System.EventHandler(this.bgBoxClosedButtonPress_Click);
             //
-            // --- gbBg_depolyment --- bgAutoBrightnessMark
+            // bgAutoBrightnessMark
             // 
             this.bgAutoBrightnessMark.BackColor = System.Drawing.Color.Transparent;
             this.bgAutoBrightnessMark.BackgroundImage = global::HotTab.Properties.Resources.EN_AutoBrightness_Mark;
@@ -116,7 +116,7 @@ namespace HotTab
             this.bgAutoBrightnessMark.TabIndex = 1;
             this.bgAutoBrightnessMark.UseBackgroundCutting = true;
             // 
-            // --- CESTbox_depolyment --- pictureBox2
+            // pictureBox2
             // 
             this.pictureBox2.Location = new System.Drawing.Point(149, 58);
             this.pictureBox2.Name = "pictureBox2";
@@ -125,7 +125,7 @@ namespace HotTab
             this.pictureBox2.TabStop = false;
             this.pictureBox2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
             // 
-            // --- CESTbox_depolyment --- pictureBox1
+            // pictureBox1
             // 
             this.pictureBox1.Location = new System.Drawing.Point(49, 58);
             this.pictureBox1.Name = "pictureBox1";
@@ -134,7 +134,7 @@ namespace HotTab
             this.pictureBox1.TabStop = false;
             this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
             // 
-            // --- gbBox_depolyment --- bgBoxBrightnessBar
+            // bgBoxBrightnessBar
             // 
             this.bgBoxBrightnessBar.BackgroundImageMode = GUIComponentLib.ImageOperationMode.TileImage;
             this.bgBoxBrightnessBar.BoxGroup = null;
@@ -157,7 +157,7 @@ namespace HotTab
             this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
-            // --- gObj_depolyment ---  FormBrightness
+            // FormBrightness
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.SystemColors.Control;
