@@ -76,7 +76,7 @@ namespace HotTab
             this.bgBoxWLBT_WLOffBTOff.TabIndex = 3;
             this.bgBoxWLBT_WLOffBTOff.TabStop = false;
             this.bgBoxWLBT_WLOffBTOff.UnselectedBackgroundPicture = HotTab.Properties.Resources.EN_WLBT_Label_WLOffBTOff_Unselected;
-            this.bgBoxWLBT_WLOffBTOff.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_WLOnBTOn_MouseDown);
+            this.bgBoxWLBT_WLOffBTOff.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_MouseDown);
             // 
             // bgBoxWLBT_WLOffBTOn
             // 
@@ -92,7 +92,7 @@ namespace HotTab
             this.bgBoxWLBT_WLOffBTOn.TabIndex = 2;
             this.bgBoxWLBT_WLOffBTOn.TabStop = false;
             this.bgBoxWLBT_WLOffBTOn.UnselectedBackgroundPicture = HotTab.Properties.Resources.EN_WLBT_Label_WLOffBTOn_Unselected;
-            this.bgBoxWLBT_WLOffBTOn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_WLOnBTOn_MouseDown);
+            this.bgBoxWLBT_WLOffBTOn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_MouseDown);
             // 
             // bgBoxWLBT_WLOnBTOff
             // 
@@ -108,7 +108,7 @@ namespace HotTab
             this.bgBoxWLBT_WLOnBTOff.TabIndex = 1;
             this.bgBoxWLBT_WLOnBTOff.TabStop = false;
             this.bgBoxWLBT_WLOnBTOff.UnselectedBackgroundPicture = HotTab.Properties.Resources.EN_WLBT_Label_WLOnBTOff_Unselected;
-            this.bgBoxWLBT_WLOnBTOff.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_WLOnBTOn_MouseDown);
+            this.bgBoxWLBT_WLOnBTOff.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_MouseDown);
             // 
             // bgBoxWLBT_WLOnBTOn
             // 
@@ -124,7 +124,7 @@ namespace HotTab
             this.bgBoxWLBT_WLOnBTOn.TabIndex = 0;
             this.bgBoxWLBT_WLOnBTOn.TabStop = false;
             this.bgBoxWLBT_WLOnBTOn.UnselectedBackgroundPicture = HotTab.Properties.Resources.EN_WLBT_Label_WLOnBTOn_Unselected;
-            this.bgBoxWLBT_WLOnBTOn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_WLOnBTOn_MouseDown);
+            this.bgBoxWLBT_WLOnBTOn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxWLBT_MouseDown);
             // 
             // FormWLBT
             // 

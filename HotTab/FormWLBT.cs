@@ -194,10 +194,9 @@ namespace HotTab
         }
 
         /// <summary>
-        /// All four boxes use this MouseDown handler, whatever its name says; the sender's Index
-        /// picks the combination.
+        /// All four boxes use this MouseDown handler; the sender's Index picks the combination.
         /// </summary>
-        private void bgBoxWLBT_WLOnBTOn_MouseDown(object sender, MouseEventArgs e)
+        private void bgBoxWLBT_MouseDown(object sender, MouseEventArgs e)
         {
             BGBox box = (BGBox)sender;
 
