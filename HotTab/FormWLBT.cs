@@ -29,29 +29,29 @@ namespace HotTab
 
         public FormWLBT()
         {
-            string Temp = "";
+            string registryValue = "";
 
             this.InitializeComponent();
 
             if(GlobalVariable.Device.Wifi.Active)
             {
-                if (!FormMain.registryHandler.RegistryRead(NetworkNameWireless, ref Temp))
+                if (!FormMain.registryHandler.RegistryRead(NetworkNameWireless, ref registryValue))
                 {
-                    Temp = GlobalVariable.Device.Wifi.Default;
-                    FormMain.registryHandler.RegistryWrite(NetworkNameWireless, Temp);
+                    registryValue = GlobalVariable.Device.Wifi.Default;
+                    FormMain.registryHandler.RegistryWrite(NetworkNameWireless, registryValue);
                 }
                 // The setters store values from bool.ToString, so "True" or "False" parses back;
                 // any other stored text makes bool.Parse throw a FormatException here.
-                this.isTurnOnWireless = bool.Parse(Temp);
+                this.isTurnOnWireless = bool.Parse(registryValue);
             }
             if (GlobalVariable.Device.Bluttooth.Active)
             {
-                if (!FormMain.registryHandler.RegistryRead(NetworkNameBluetooth, ref Temp))
+                if (!FormMain.registryHandler.RegistryRead(NetworkNameBluetooth, ref registryValue))
                 {
-                    Temp = GlobalVariable.Device.Bluttooth.Default;
-                    FormMain.registryHandler.RegistryWrite(NetworkNameBluetooth, Temp);
+                    registryValue = GlobalVariable.Device.Bluttooth.Default;
+                    FormMain.registryHandler.RegistryWrite(NetworkNameBluetooth, registryValue);
                 }
-                this.isTurnOnBluetooth = bool.Parse(Temp);
+                this.isTurnOnBluetooth = bool.Parse(registryValue);
             }
         }
 
