@@ -58,14 +58,14 @@ namespace HotTab
             this.bgPanelBrightness = new GUIComponentLib.BGPanel();
             this.bgBoxClosedButtonPress = new GUIComponentLib.BGBox();
             this.bgAutoBrightnessMark = new GUIComponentLib.BGPanel();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxUp = new System.Windows.Forms.PictureBox();
+            this.pictureBoxDown = new System.Windows.Forms.PictureBox();
             this.bgBoxBrightnessBar = new GUIComponentLib.BGBox();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.bgPanelBrightness.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxClosedButtonPress)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxBrightnessBar)).BeginInit();
             this.SuspendLayout();
             // 
@@ -76,8 +76,8 @@ namespace HotTab
             this.bgPanelBrightness.ControlHide = false;
             this.bgPanelBrightness.Controls.Add(this.bgBoxClosedButtonPress);
             this.bgPanelBrightness.Controls.Add(this.bgAutoBrightnessMark);
-            this.bgPanelBrightness.Controls.Add(this.pictureBox2);
-            this.bgPanelBrightness.Controls.Add(this.pictureBox1);
+            this.bgPanelBrightness.Controls.Add(this.pictureBoxUp);
+            this.bgPanelBrightness.Controls.Add(this.pictureBoxDown);
             this.bgPanelBrightness.Controls.Add(this.bgBoxBrightnessBar);
             this.bgPanelBrightness.Location = new System.Drawing.Point(0, 0);
             this.bgPanelBrightness.Name = "bgPanelBrightness";
@@ -116,23 +116,23 @@ namespace HotTab
             this.bgAutoBrightnessMark.TabIndex = 1;
             this.bgAutoBrightnessMark.UseBackgroundCutting = true;
             // 
-            // pictureBox2
+            // pictureBoxUp
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(149, 58);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(73, 35);
-            this.pictureBox2.TabIndex = 2;
-            this.pictureBox2.TabStop = false;
-            this.pictureBox2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
+            this.pictureBoxUp.Location = new System.Drawing.Point(149, 58);
+            this.pictureBoxUp.Name = "pictureBoxUp";
+            this.pictureBoxUp.Size = new System.Drawing.Size(73, 35);
+            this.pictureBoxUp.TabIndex = 2;
+            this.pictureBoxUp.TabStop = false;
+            this.pictureBoxUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxUp_MouseUp);
             // 
-            // pictureBox1
+            // pictureBoxDown
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(49, 58);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(78, 35);
-            this.pictureBox1.TabIndex = 1;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+            this.pictureBoxDown.Location = new System.Drawing.Point(49, 58);
+            this.pictureBoxDown.Name = "pictureBoxDown";
+            this.pictureBoxDown.Size = new System.Drawing.Size(78, 35);
+            this.pictureBoxDown.TabIndex = 1;
+            this.pictureBoxDown.TabStop = false;
+            this.pictureBoxDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxDown_MouseUp);
             // 
             // bgBoxBrightnessBar
             // 
@@ -173,8 +173,8 @@ namespace HotTab
 
             this.bgPanelBrightness.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxClosedButtonPress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bgBoxBrightnessBar)).EndInit();
             this.ResumeLayout(false);
         }
@@ -182,8 +182,8 @@ namespace HotTab
         private GUIComponentLib.BGPanel bgPanelBrightness;
         private GUIComponentLib.BGBox bgBoxBrightnessBar;
         private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBoxDown;
+        private System.Windows.Forms.PictureBox pictureBoxUp;
         private BGPanel bgAutoBrightnessMark;
         private GUIComponentLib.BGBox bgBoxClosedButtonPress;
         public FormBrightness()
@@ -573,15 +573,15 @@ namespace HotTab
             }
         }
         /// <summary>
-        /// Releasing on the left arrow area (x 49) lowers the level by one step; pictureBox2 at x
+        /// Releasing on the left arrow area (x 49) lowers the level by one step; pictureBoxUp at x
         /// 149 raises it by one.
         /// </summary>
-        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        private void pictureBoxDown_MouseUp(object sender, MouseEventArgs e)
         {
             BtnDown(1);
         }
 
-        private void pictureBox2_MouseUp(object sender, MouseEventArgs e)
+        private void pictureBoxUp_MouseUp(object sender, MouseEventArgs e)
         {
             BtnUp(1);
         }

@@ -366,12 +366,12 @@ private void BtnDown(int value)
     }
 }
 
-private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+private void pictureBoxDown_MouseUp(object sender, MouseEventArgs e)
 {
     BtnDown(1);
 }
 
-private void pictureBox2_MouseUp(object sender, MouseEventArgs e)
+private void pictureBoxUp_MouseUp(object sender, MouseEventArgs e)
 {
     BtnUp(1);
 }
@@ -412,8 +412,8 @@ private PanelBatteryNumber panelBatteryNumber;
 private BGBox bgBoxBatteryPicture;
 private BGPanel bgPanelBrightnessBattery;
 private Timer timer1;
-private PictureBox pictureBox1;
-private PictureBox pictureBox2;
+private PictureBox pictureBoxDown;
+private PictureBox pictureBoxUp;
 private BGBox bgBoxClosedButtonPress;
 
 private void InitializeComponent() {
@@ -424,15 +424,15 @@ private void InitializeComponent() {
     this.bgBoxBatteryPicture = new GUIComponentLib.BGBox();
     this.bgPanelBrightnessBattery = new GUIComponentLib.BGPanel();
     this.bgBoxClosedButtonPress = new GUIComponentLib.BGBox();
-    this.pictureBox2 = new System.Windows.Forms.PictureBox();
-    this.pictureBox1 = new System.Windows.Forms.PictureBox();
+    this.pictureBoxUp = new System.Windows.Forms.PictureBox();
+    this.pictureBoxDown = new System.Windows.Forms.PictureBox();
     this.timer1 = new System.Windows.Forms.Timer(this.components);
     ((System.ComponentModel.ISupportInitialize)(this.bgBoxBrightnessBatteryBar)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.bgBoxBatteryPicture)).BeginInit();
     this.bgPanelBrightnessBattery.SuspendLayout();
     ((System.ComponentModel.ISupportInitialize)(this.bgBoxClosedButtonPress)).BeginInit();
-    ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-    ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+    ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUp)).BeginInit();
+    ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDown)).BeginInit();
     this.SuspendLayout();
     // 
     // bgBoxBrightnessBatteryBar
@@ -486,8 +486,8 @@ private void InitializeComponent() {
     this.bgPanelBrightnessBattery.BackColor = System.Drawing.Color.Transparent;
     this.bgPanelBrightnessBattery.ControlHide = false;
     this.bgPanelBrightnessBattery.Controls.Add(this.bgBoxClosedButtonPress);
-    this.bgPanelBrightnessBattery.Controls.Add(this.pictureBox2);
-    this.bgPanelBrightnessBattery.Controls.Add(this.pictureBox1);
+    this.bgPanelBrightnessBattery.Controls.Add(this.pictureBoxUp);
+    this.bgPanelBrightnessBattery.Controls.Add(this.pictureBoxDown);
     this.bgPanelBrightnessBattery.Controls.Add(this.bgBoxBatteryPicture);
     this.bgPanelBrightnessBattery.Controls.Add(this.panelBatteryNumber);
     this.bgPanelBrightnessBattery.Controls.Add(this.bgBoxBrightnessBatteryBar);
@@ -515,23 +515,23 @@ private void InitializeComponent() {
     this.bgBoxClosedButtonPress.UnselectedBackgroundPicture = global::HotTab.Properties.Resources.EN_Closed_TS;
     this.bgBoxClosedButtonPress.Click += new System.EventHandler(this.bgBoxClosedButtonPress_Click);
     // 
-    // pictureBox2
+    // pictureBoxUp
     // 
-    this.pictureBox2.Location = new System.Drawing.Point(149, 58);
-    this.pictureBox2.Name = "pictureBox2";
-    this.pictureBox2.Size = new System.Drawing.Size(73, 35);
-    this.pictureBox2.TabIndex = 6;
-    this.pictureBox2.TabStop = false;
-    this.pictureBox2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
+    this.pictureBoxUp.Location = new System.Drawing.Point(149, 58);
+    this.pictureBoxUp.Name = "pictureBoxUp";
+    this.pictureBoxUp.Size = new System.Drawing.Size(73, 35);
+    this.pictureBoxUp.TabIndex = 6;
+    this.pictureBoxUp.TabStop = false;
+    this.pictureBoxUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxUp_MouseUp);
     // 
-    // pictureBox1
+    // pictureBoxDown
     // 
-    this.pictureBox1.Location = new System.Drawing.Point(49, 58);
-    this.pictureBox1.Name = "pictureBox1";
-    this.pictureBox1.Size = new System.Drawing.Size(78, 35);
-    this.pictureBox1.TabIndex = 1;
-    this.pictureBox1.TabStop = false;
-    this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+    this.pictureBoxDown.Location = new System.Drawing.Point(49, 58);
+    this.pictureBoxDown.Name = "pictureBoxDown";
+    this.pictureBoxDown.Size = new System.Drawing.Size(78, 35);
+    this.pictureBoxDown.TabIndex = 1;
+    this.pictureBoxDown.TabStop = false;
+    this.pictureBoxDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxDown_MouseUp);
     // 
     // timer1
     // 
@@ -555,8 +555,8 @@ private void InitializeComponent() {
     ((System.ComponentModel.ISupportInitialize)(this.bgBoxBatteryPicture)).EndInit();
     this.bgPanelBrightnessBattery.ResumeLayout(false);
     ((System.ComponentModel.ISupportInitialize)(this.bgBoxClosedButtonPress)).EndInit();
-    ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-    ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+    ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUp)).EndInit();
+    ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDown)).EndInit();
     this.ResumeLayout(false);
 
 }

@@ -18,8 +18,8 @@ namespace HotTab
         private int iCurrentVolumeLevel;
         private Image imageVolume, imageMute;
         private BGBox bgBoxVolumeBar;
-        private PictureBox pictureBox1;
-        private PictureBox pictureBox2;
+        private PictureBox pictureBoxDown;
+        private PictureBox pictureBoxUp;
 
         public FormVolume() : this(Resources.EN_Background_VolumeEx, Resources.EN_Background_VolumeMuteEx)
         {
@@ -35,8 +35,8 @@ namespace HotTab
         private void InitializeComponent()
         {
             this.bgBoxVolumeBar = new GUIComponentLib.BGBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxDown = new System.Windows.Forms.PictureBox();
+            this.pictureBoxUp = new System.Windows.Forms.PictureBox();
 
             this.bgBoxVolumeBar.BackgroundImageMode = GUIComponentLib.ImageOperationMode.TileImage;
             this.bgBoxVolumeBar.Index = -1;
@@ -46,17 +46,17 @@ namespace HotTab
             this.bgBoxVolumeBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bgBoxVolumeBar_MouseDown);
             this.bgBoxVolumeBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.bgBoxVolumeBar_MouseUp);
 
-            this.pictureBox1.Location = new System.Drawing.Point(49, 58);
-            this.pictureBox1.Size = new System.Drawing.Size(78, 35);
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+            this.pictureBoxDown.Location = new System.Drawing.Point(49, 58);
+            this.pictureBoxDown.Size = new System.Drawing.Size(78, 35);
+            this.pictureBoxDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxDown_MouseUp);
 
-            this.pictureBox2.Location = new System.Drawing.Point(149, 58);
-            this.pictureBox2.Size = new System.Drawing.Size(73, 35);
-            this.pictureBox2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
+            this.pictureBoxUp.Location = new System.Drawing.Point(149, 58);
+            this.pictureBoxUp.Size = new System.Drawing.Size(73, 35);
+            this.pictureBoxUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxUp_MouseUp);
 
             this.bgPanelPopup.Controls.Add(this.bgBoxVolumeBar);
-            this.bgPanelPopup.Controls.Add(this.pictureBox1);
-            this.bgPanelPopup.Controls.Add(this.pictureBox2);
+            this.bgPanelPopup.Controls.Add(this.pictureBoxDown);
+            this.bgPanelPopup.Controls.Add(this.pictureBoxUp);
             this.BackgroundImage = imageVolume;
         }
 
@@ -109,12 +109,12 @@ namespace HotTab
             isPress = false;
         }
 
-        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        private void pictureBoxDown_MouseUp(object sender, MouseEventArgs e)
         {
             SetVolume(iCurrentVolumeLevel - 1);
         }
 
-        private void pictureBox2_MouseUp(object sender, MouseEventArgs e)
+        private void pictureBoxUp_MouseUp(object sender, MouseEventArgs e)
         {
             SetVolume(iCurrentVolumeLevel + 1);
         }
