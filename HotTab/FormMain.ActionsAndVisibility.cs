@@ -85,7 +85,7 @@ namespace HotTab
                     HotTabDLL.keybd_event(0xAD, 0, HotTabDLL.KEYEVENTF_KEYUP, 0);
                     HotTabDLL.WinIO_SetMenuModeState(2);
                     int handle = HotTabDLL.FindWindow(null, "HotTab");
-                    HotTabDLL.PostMessage(handle, 32800, 0, 0);
+                    HotTabDLL.PostMessage(handle, HotTabConstant.WM_HOTTAB_VOLUME_SET_MUTE, 0, 0);
                     HotTabDLL.WinIO_ShowVolume();
                     break;
                 case "Backspace":
@@ -141,7 +141,7 @@ namespace HotTab
                              (GlobalVariable.NewCameraSupport != 0 && FormCameraFullScreen.formCameraFullScreen != null)))
                         {
                             handle = HotTabDLL.FindWindow(null, "HotTab");
-                            HotTabDLL.PostMessage(handle, 32812, 0, 0);
+                            HotTabDLL.PostMessage(handle, HotTabConstant.WM_HOTTAB_CAMERA_TAKE_PICTURE, 0, 0);
                         }
                         else
                         {

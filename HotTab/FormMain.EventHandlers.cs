@@ -293,7 +293,7 @@ namespace HotTab
 
             switch (bgBox.Index)
             {
-                case 0:
+                case (int)ModeIndex.EN_EXTREME:
                     // Each profile writes its brightness level to only one key:
                     // BatteryBrightnessLevel when isDCCharging is true, otherwise
                     // ACBrightnessLevel. It then applies that level and sets the screen-off time
@@ -312,7 +312,7 @@ namespace HotTab
                     HotTabDLL.SetHotTabScreenOffTimeMode(0, 0);//AC
                     HotTabDLL.SetHotTabScreenOffTimeMode(0, 1);//DC
                     break;
-                case 1:
+                case (int)ModeIndex.EN_HIGH:
                     if (isDCCharging)
                     {
                         registryHandler.RegistryWrite("BatteryBrightnessLevel", "5");
@@ -327,7 +327,7 @@ namespace HotTab
                     HotTabDLL.SetHotTabScreenOffTimeMode(600,0);
                     HotTabDLL.SetHotTabScreenOffTimeMode(900,1);
                     break;
-                case 2:
+                case (int)ModeIndex.EN_OFFICE:
                     if (isDCCharging)
                     {
                         registryHandler.RegistryWrite("BatteryBrightnessLevel", "3");
@@ -342,7 +342,7 @@ namespace HotTab
                     HotTabDLL.SetHotTabScreenOffTimeMode(300, 0);
                     HotTabDLL.SetHotTabScreenOffTimeMode(600, 1);
                     break;
-                case 3:
+                case (int)ModeIndex.EN_SAVING:
                     if (isDCCharging)
                     {
                         registryHandler.RegistryWrite("BatteryBrightnessLevel", "0");
@@ -357,7 +357,7 @@ namespace HotTab
                     HotTabDLL.SetHotTabScreenOffTimeMode(120, 0);
                     HotTabDLL.SetHotTabScreenOffTimeMode(300, 1);
                     break;
-                case 4:
+                case (int)ModeIndex.EN_PON:
                 {
                     try
                     {

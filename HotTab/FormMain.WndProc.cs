@@ -363,14 +363,14 @@ namespace HotTab
                         if(LanguageFlag == true)
                         {
                             HotTabDLL.keybd_event(0xBF, 0x00, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0xBF, 0x00, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0xBF, 0x00, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                         else
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0x33, 0x04, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0x33, 0x04, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0x33, 0x04, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                     }
                     else
@@ -395,14 +395,14 @@ namespace HotTab
                         if (LanguageFlag == true)
                         {
                             HotTabDLL.keybd_event(0xBF, 0x00, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0xBF, 0x00, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0xBF, 0x00, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                         else
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0x33, 0x04, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0x33, 0x04, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0x33, 0x04, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                     }
                     else
@@ -428,15 +428,15 @@ namespace HotTab
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0xBB, 0x1B, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0xBB, 0x1B, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0xBB, 0x1B, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                         else
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0x38, 0x09, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0x38, 0x09, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0x38, 0x09, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                     }
                     else
@@ -462,15 +462,15 @@ namespace HotTab
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0xBB, 0x1B, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0xBB, 0x1B, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0xBB, 0x1B, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                         else
                         {
                             HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                             HotTabDLL.keybd_event(0x38, 0x09, 0x00000000, 0);
-                            HotTabDLL.keybd_event(0x38, 0x09, 0x00000002, 0);
-                            HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                            HotTabDLL.keybd_event(0x38, 0x09, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                            HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         }
                     }
                     else
@@ -494,8 +494,8 @@ namespace HotTab
                     {
                         HotTabDLL.keybd_event(0x10, 0x2A, 0x00000000, 0);
                         HotTabDLL.keybd_event(0x31, 0x02, 0x00000000, 0);
-                        HotTabDLL.keybd_event(0x31, 0x02, 0x00000002, 0);
-                        HotTabDLL.keybd_event(0x10, 0x2A, 0x00000002, 0);
+                        HotTabDLL.keybd_event(0x31, 0x02, HotTabDLL.KEYEVENTF_KEYUP, 0);
+                        HotTabDLL.keybd_event(0x10, 0x2A, HotTabDLL.KEYEVENTF_KEYUP, 0);
                     }
                     else
                     if (GlobalVar.GlobalVariable.FnKey.F3.Active == true)
@@ -515,7 +515,7 @@ namespace HotTab
                     if (GlobalVar.GlobalVariable.OemSpecialVersion == 1)
                     {
                         HotTabDLL.keybd_event(0x72, 0x00, 0x00000000, 0);
-                        HotTabDLL.keybd_event(0x72, 0x00, 0x00000002, 0);
+                        HotTabDLL.keybd_event(0x72, 0x00, HotTabDLL.KEYEVENTF_KEYUP, 0);
                     }
                     else
                     {
