@@ -244,9 +244,6 @@ namespace HotTab
         private void bgBoxFunctionSelection_Click(object sender, EventArgs e)
         {
 
-            string functionStr;
-            string functionSelectionStr;
-
             BGBox bgBox = (BGBox)(sender);
             bgBox.Selected = true;
 
@@ -264,8 +261,7 @@ namespace HotTab
 
                     // The text box shows only the file name without its extension, but the
                     // registry value gets the full path. Cancelling the dialog changes neither.
-                    functionStr = System.IO.Path.GetFileNameWithoutExtension(openFileDialogBrowser.FileName);
-                    textBoxFunctionSelectionBrowser.Text = functionStr;
+                    textBoxFunctionSelectionBrowser.Text = System.IO.Path.GetFileNameWithoutExtension(openFileDialogBrowser.FileName);
                     // The registry key comes from the button currently being configured
                     // (selectingFunctionButton), not from the box that was clicked.
                     registryHandler.RegistryWrite((string)(INMapping_FunctionButton[selectingFunctionButton.Index]), openFileDialogBrowser.FileName);
@@ -274,8 +270,7 @@ namespace HotTab
             else
             {
 
-                functionSelectionStr = (string)(INMapping_FunctionSelection[bgBox.Index]);
-                registryHandler.RegistryWrite((string)(INMapping_FunctionButton[selectingFunctionButton.Index]), functionSelectionStr);
+                registryHandler.RegistryWrite((string)(INMapping_FunctionButton[selectingFunctionButton.Index]), (string)(INMapping_FunctionSelection[bgBox.Index]));
             }
 
             timeOfHideForm = 60;

@@ -42,7 +42,7 @@ namespace HotTab
                     if (iBrightnessLength != 0 && OSName.Equals("VISTA"))
                     {
                         if (iCurrentBrightnessValue == -1)
-                            iReturnValue = (iReturnValue = m.Msg - HotTabConstant.WM_HOTTAB_BRIGHTNESS_SWITCH_UP);
+                            iReturnValue = m.Msg - HotTabConstant.WM_HOTTAB_BRIGHTNESS_SWITCH_UP;
                         else
                             iReturnValue = iCurrentBrightnessValue;
                     }
@@ -91,8 +91,7 @@ namespace HotTab
                     break;
                 case 0x0218:
 
-                    IntPtr ptDeviceState = m.WParam;
-                    switch (ptDeviceState.ToInt32())
+                    switch (m.WParam.ToInt32())
                     {
                         case 0x04:
                             if (GlobalVar.GlobalVariable.DeviceSupport.Barcode)
@@ -168,9 +167,7 @@ namespace HotTab
 
                             timeOfClearBrightnessCount = 3;
 
-                            HotTabDLL.POWERBROADCAST_SETTING structureOfPMBrightness = new HotTabDLL.POWERBROADCAST_SETTING();
-
-                            structureOfPMBrightness = (HotTabDLL.POWERBROADCAST_SETTING)Marshal.PtrToStructure(m.LParam, typeof(HotTabDLL.POWERBROADCAST_SETTING));
+                            HotTabDLL.POWERBROADCAST_SETTING structureOfPMBrightness = (HotTabDLL.POWERBROADCAST_SETTING)Marshal.PtrToStructure(m.LParam, typeof(HotTabDLL.POWERBROADCAST_SETTING));
 
                             GlobalVar.GlobalVariable.DebugMessage("tabvendor", "WndProc 0x8013 [" + structureOfPMBrightness.Data + "]", GlobalVar.GlobalVariable.bDebug);
 
@@ -889,7 +886,7 @@ namespace HotTab
 
                     break;
                 case 0x007E:
-                    uint iRotationState = 0;
+                    uint iRotationState;
 
                     HotTabDLL.Check_OSDirection(out iRotationState);
 
