@@ -2,7 +2,7 @@
  * Handles the main form's buttons and tray menu. Each button handler runs its action through
  * HotTabDLL, stores the choice through registryHandler, then sets timeOfHideForm, a tick countdown
  * that timer_Tick lowers and that hides the form when it reaches zero. timer_Tick runs two more
- * countdowns: one clears the brightness count, and timeOfChargeInfoCount calls updating every 30
+ * countdowns: one clears the brightness count, and timeOfChargeInfoCount calls UpdateChargeInformation every 30
  * ticks to read both batteries into the static b1/b2 fields and rebuild the battery lines of the
  * tray menu. Screen rotation adds the tapped arrow's quarter turn to the stored RotationState,
  * obeys per-angle locks, rotates through the Intel or VIA path and redraws the arrow picture
@@ -35,7 +35,7 @@ namespace HotTab
         // battery 1 value
         public static int b1Current = 0;
         /// <summary>
-        /// Battery 1 readings, refreshed by updating(). A failed read stores -1, except status,
+        /// Battery 1 readings, refreshed by UpdateChargeInformation(). A failed read stores -1, except status,
         /// which falls back to 0 so that every status bit test fails.
         /// </summary>
         public static int b1RemainingCapacity = 0;
@@ -46,7 +46,7 @@ namespace HotTab
         // battery 2 value        
         public static int b2Current = 0;
         /// <summary>
-        /// Battery 2 readings use the same rules, but updating() reads them only when BatteryType
+        /// Battery 2 readings use the same rules, but UpdateChargeInformation() reads them only when BatteryType
         /// is 0, 1 or 3. For any other type they keep their last values, which start at 0.
         /// </summary>
         public static int b2RemainingCapacity = 0;
@@ -86,7 +86,7 @@ namespace HotTab
 
             // The lock opens only when no unlock bar is showing, so a second press while locked
             // does nothing. The unlock bar's UnlockEvent is the only path wired here back to
-            // CloseScreenStockHandler.
+            // CloseScreenLockHandler.
             if (screenUnlockBarForm == null)
             {
                 HotTabDLL.WinIO_MenuButtonLock();
@@ -94,7 +94,7 @@ namespace HotTab
                 screenUnlockBarForm.SetTabBitmap(Resources.EN_ScreenUnlockBar_TagImage);
                 screenUnlockBarForm.BackgroundImage = Resources.EN_Background_ScreenLock;
                 screenUnlockBarForm.Visible = true;
-                screenUnlockBarForm.screenUnlockBar.UnlockEvent += new EventHandler(CloseScreenStockHandler);
+                screenUnlockBarForm.screenUnlockBar.UnlockEvent += new EventHandler(CloseScreenLockHandler);
                 // The main form is hidden under the lock, and timeOfHideForm = 0 stops the
                 // auto-hide countdown because timer_Tick counts down only values above zero.
                 this.Visible = false;
@@ -173,9 +173,9 @@ namespace HotTab
             HideFormQuickly();
             HideOthersForm(null);
 
-            // Str keeps 0 when the camera is inactive or its Device is neither 1 nor 2. In that
+            // deviceState keeps 0 when the camera is inactive or its Device is neither 1 nor 2. In that
             // case, any nonzero BitSel then triggers the power-off warning below.
-            byte Str = 0;
+            byte deviceState = 0;
 
             GlobalVariable.DebugMessage(DebugModuleName.draleren,"bgBoxF1ApplicationCamera_Click",GlobalVariable.bDebug);
 
@@ -186,17 +186,17 @@ namespace HotTab
 
             if (GlobalVariable.Device.Camera.Active && (GlobalVariable.Device.Camera.Device == 1))
             {
-                HotTabDLL.WinIO_GetWirelessState(out Str);
+                HotTabDLL.WinIO_GetWirelessState(out deviceState);
             }
             else if (GlobalVariable.Device.Camera.Active && (GlobalVariable.Device.Camera.Device == 2))
             {
-                HotTabDLL.WinIO_GetDevice2State(out Str);
+                HotTabDLL.WinIO_GetDevice2State(out deviceState);
             }
 
             // The power warning needs a nonzero BitSel whose bit is clear in the state byte. For
-            // example, BitSel 0x04 with Str 0x01 gives 0 and warns, while a BitSel of 0 skips the
+            // example, BitSel 0x04 with deviceState 0x01 gives 0 and warns, while a BitSel of 0 skips the
             // test and opens the camera.
-            if (((Str & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
+            if (((deviceState & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
             {
                 HotTabDLL.WinIO_SetMenuModeState(0);
                 MessageBox.Show("Camera power is off, please turn it on.", "Warning");
@@ -489,13 +489,13 @@ namespace HotTab
                 timeOfChargeInfoCount--;
                 if (timeOfChargeInfoCount == 0)
                 {
-                    updating();
+                    UpdateChargeInformation();
                     timeOfChargeInfoCount = 30;
                 }
             }
             else if (timeOfChargeInfoCount == 0)
             {
-                updating();
+                UpdateChargeInformation();
                 timeOfChargeInfoCount = 30;
             }
         } //timer_Tick
@@ -547,7 +547,7 @@ namespace HotTab
         /// <summary>
         /// charge information updated by this function
         /// </summary>
-        private void updating()
+        private void UpdateChargeInformation()
         {
             double tmpStandbyTime = 0;
 
@@ -690,7 +690,7 @@ namespace HotTab
                     toolStripMenuItem5.Visible = false;
                 }
             }          
-        } //updating
+        } //UpdateChargeInformation
         
            
         /// <summary>
@@ -714,16 +714,16 @@ namespace HotTab
         private void bgBoxF1ApplicationScreenRotation_Click(object sender, MouseEventArgs e)
         {
             BGBox bgBox = (BGBox)sender;
-            string strRoation = "";
-            uint iRation;
+            string strRotation = "";
+            uint iRotation;
             // The form hide countdown is reset to 60 before any of the early returns below, so a
             // click that changes nothing still restarts it.
             timeOfHideForm = 60;
 
-            registryHandler.RegistryRead("RotationState", ref strRoation);
+            registryHandler.RegistryRead("RotationState", ref strRotation);
             // RotationState must hold a number. A non-numeric value makes Convert.ToUInt32 throw,
             // and this handler has no catch.
-            iRation = Convert.ToUInt32(strRoation);
+            iRotation = Convert.ToUInt32(strRotation);
             this.PointToClient(new Point(e.X, e.Y));
 
             // The picture has four tap regions that add quarter turns to the stored state: top
@@ -731,19 +731,19 @@ namespace HotTab
             // with nothing changed.
             if ((e.X > 48 && e.X < 105) && (e.Y > 0 && e.Y < 45))
             {
-                iRation = iRation;
+                iRotation = iRotation;
             }
             else if ((e.X > 0 && e.X < 48) && (e.Y > 45 && e.Y < 86))
             {
-                iRation = 1 + iRation;
+                iRotation = 1 + iRotation;
             }
             else if ((e.X > 48 && e.X < 106) && (e.Y > 87 && e.Y < 119))
             {
-                iRation = 2 + iRation;
+                iRotation = 2 + iRotation;
             }
             else if ((e.X > 106 && e.X < 151) && (e.Y > 46 && e.Y < 84))
             {
-                iRation = 3 + iRation;
+                iRotation = 3 + iRotation;
             }
             else
             {
@@ -752,26 +752,26 @@ namespace HotTab
 
             // Wraps the sum back into 0–3. It never exceeds 6, so a single subtraction is enough.
             // Example: stored 3 plus a bottom tap (2) gives 5, then 1, which is 90 degrees.
-            if (iRation > 3)
+            if (iRotation > 3)
             {
-                iRation = iRation - 4;
+                iRotation = iRotation - 4;
             }
 
             // A locked angle returns before rotating, so neither the display, the picture nor
             // RotationState changes.
-            if (GlobalVariable.Angle0RotationLock && (iRation == 0))
+            if (GlobalVariable.Angle0RotationLock && (iRotation == 0))
             {
                 return;
             }
-            if (GlobalVariable.Angle90RotationLock && (iRation == 1))
+            if (GlobalVariable.Angle90RotationLock && (iRotation == 1))
             {
                 return;
             }
-            if (GlobalVariable.Angle180RotationLock && (iRation == 2))
+            if (GlobalVariable.Angle180RotationLock && (iRotation == 2))
             {
                 return;
             }
-            if (GlobalVariable.Angle270RotationLock && (iRation == 3))
+            if (GlobalVariable.Angle270RotationLock && (iRotation == 3))
             {
                 return;
             }
@@ -782,10 +782,10 @@ namespace HotTab
             switch (ProcessorName)
             {
                 case "INTEL":
-                    HotTabDLL.HotKey_ScreenRotation(iRation * 90);
+                    HotTabDLL.HotKey_ScreenRotation(iRotation * 90);
                     break;
                 case "VIA":
-                    HotTabDLL.VIA_ScreenRotation(iRation * 90);
+                    HotTabDLL.VIA_ScreenRotation(iRotation * 90);
                     break;
                 default:
                     break;
@@ -795,19 +795,19 @@ namespace HotTab
             // 當每個產品自己設定一個初始方位時，值為0。
             if (GlobalVariable.StartOrientation == 0)
             {
-                if (iRation == 0)
+                if (iRotation == 0)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_0_Selected;
                 }
-                else if (iRation == 1)
+                else if (iRotation == 1)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_90_Selected;
                 }
-                else if (iRation == 2)
+                else if (iRotation == 2)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_180_Selected;
                 }
-                else if (iRation == 3)
+                else if (iRotation == 3)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_270_Selected;
                 } 
@@ -815,19 +815,19 @@ namespace HotTab
             // 當每個產品自己設定一個初始方位時，值為1。
             else if (GlobalVariable.StartOrientation == 1)
             {
-                if (iRation == 0)
+                if (iRotation == 0)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_270_Selected;
                 }
-                else if (iRation == 1)
+                else if (iRotation == 1)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_0_Selected;
                 }
-                else if (iRation == 2)
+                else if (iRotation == 2)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_90_Selected;
                 }
-                else if (iRation == 3)
+                else if (iRotation == 3)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_180_Selected;
                 }
@@ -835,19 +835,19 @@ namespace HotTab
             // 當每個產品自己設定一個初始方位時，值為2。
             else if (GlobalVariable.StartOrientation == 2)
             {
-                if (iRation == 0)
+                if (iRotation == 0)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_180_Selected;
                 }
-                else if (iRation == 1)
+                else if (iRotation == 1)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_270_Selected;
                 }
-                else if (iRation == 2)
+                else if (iRotation == 2)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_0_Selected;
                 }
-                else if (iRation == 3)
+                else if (iRotation == 3)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_90_Selected;
                 } 
@@ -855,19 +855,19 @@ namespace HotTab
             // 當每個產品自己設定一個初始方位時，值為3。
             else if (GlobalVariable.StartOrientation == 3)
             {
-                if (iRation == 0)
+                if (iRotation == 0)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_90_Selected;
                 }
-                else if (iRation == 1)
+                else if (iRotation == 1)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_180_Selected;
                 }
-                else if (iRation == 2)
+                else if (iRotation == 2)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_270_Selected;
                 }
-                else if (iRation == 3)
+                else if (iRotation == 3)
                 {
                     bgBoxF1ApplicationScreenRotation.UnselectedBackgroundPicture = Resources.EN_F1Application_ScreenRotation_0_Selected;
                 } 
@@ -876,7 +876,7 @@ namespace HotTab
 
             // The new state is stored only after rotating, so the next tap adds its turn to this
             // state. CameraAutoRotate then runs after the display has changed.
-            registryHandler.RegistryWrite("RotationState", iRation.ToString());
+            registryHandler.RegistryWrite("RotationState", iRotation.ToString());
             CameraAutoRotate();
 
         } //bgBoxF1ApplicationScreenRotation_Click

@@ -20,7 +20,7 @@ namespace HotTab
             UInt32 iDeviceState = 0;
             int iReturnValue;
             string tmpRegRead = "";
-            string[] sThreadParameterString;
+            string[] sVersionInformation;
 
             DC_Changed = false;
 
@@ -785,7 +785,7 @@ namespace HotTab
                     formLock.ShowMenuLock(false);
 
                     if (sECMBVersion == "I98H")
-                        CloseScreenStockHandler(null, new EventArgs());
+                        CloseScreenLockHandler(null, new EventArgs());
                     break;
                 case HotTabConstant.WM_HOTTAB_DEVICE_ROTATION_LOCK_ENABLE:
                     if (GlobalVar.GlobalVariable.DeviceSupport.Camera)
@@ -855,21 +855,21 @@ namespace HotTab
                     HideFormQuickly();
                     HideOthersForm(formVersion);
 
-                    sThreadParameterString = new string[6];
+                    sVersionInformation = new string[6];
 
-                    sThreadParameterString[0] = GlobalVar.GlobalVariable.sHotTabVersion + GlobalVar.GlobalVariable.sHotTabSubVersion;
+                    sVersionInformation[0] = GlobalVar.GlobalVariable.sHotTabVersion + GlobalVar.GlobalVariable.sHotTabSubVersion;
 
                     if (GlobalVar.GlobalVariable.HotTabCfgVersion == "")
-                        sThreadParameterString[1] = GlobalVar.GlobalVariable.HotTabBoardName;
+                        sVersionInformation[1] = GlobalVar.GlobalVariable.HotTabBoardName;
                     else
-                        sThreadParameterString[1] = GlobalVar.GlobalVariable.HotTabBoardName + "_" + GlobalVar.GlobalVariable.HotTabCfgVersion;
+                        sVersionInformation[1] = GlobalVar.GlobalVariable.HotTabBoardName + "_" + GlobalVar.GlobalVariable.HotTabCfgVersion;
 
-                    sThreadParameterString[2] = BIOSVersion[0].ToString() + BIOSVersion[1].ToString() + BIOSVersion[2].ToString();
-                    sThreadParameterString[3] = sECMBVersion + sECPanelDimmingType + sECVersion + sECSubVersion;
-                    sThreadParameterString[4] = sSMBIOS_SN;
-                    sThreadParameterString[5] = sOS_SN;
+                    sVersionInformation[2] = BIOSVersion[0].ToString() + BIOSVersion[1].ToString() + BIOSVersion[2].ToString();
+                    sVersionInformation[3] = sECMBVersion + sECPanelDimmingType + sECVersion + sECSubVersion;
+                    sVersionInformation[4] = sSMBIOS_SN;
+                    sVersionInformation[5] = sOS_SN;
 
-                    formVersion.ShowVersion(sThreadParameterString);
+                    formVersion.ShowVersion(sVersionInformation);
 
                     break;
                 case HotTabConstant.WM_HOTTAB_SETTING_CANCEL:
@@ -938,7 +938,7 @@ namespace HotTab
             base.WndProc(ref m);
         }
 
-        private void CloseScreenStockHandler(object sender, EventArgs e)
+        private void CloseScreenLockHandler(object sender, EventArgs e)
         {
             if (screenUnlockBarForm == null)
                 return;

@@ -66,7 +66,7 @@ namespace HotTab.Tests
             {
                 File.WriteAllText(ini, Regex.Replace(saved, "OnBattery=.", "OnBattery=" + (onBattery ? 1 : 0)));
                 Batteries(battery2Current);
-                Call("updating");
+                Call("UpdateChargeInformation");
                 var items = Enumerable.Range(1, 5).Select(i => Field<ToolStripMenuItem>("toolStripMenuItem" + i));
                 Assert.Equal(lines, string.Join("|", items.Where(i => i.Available).Select(i => i.Text)));
             }
