@@ -449,7 +449,6 @@ namespace HotTab
                 }
             }
 
-            //Timer Func try ADDED
             if (timeOfHideForm > 0)
             {
                 timeOfHideForm--;
