@@ -1128,7 +1128,7 @@ namespace HotTab {
                     timer_HidePreview.Start();
                 }
                 else {
-                    pre.button1_Click(sender, e);
+                    pre.bgBoxReturn_Click(sender, e);
                 }
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message);

@@ -91,7 +91,7 @@ namespace HotTab
             this.bgBox2.TabIndex = 4;
             this.bgBox2.TabStop = false;
             this.bgBox2.UnselectedBackgroundPicture = global::HotTab.Properties.Resources.EN_Camera_Delete;
-            this.bgBox2.Click += new System.EventHandler(this.button2_Click);
+            this.bgBox2.Click += new System.EventHandler(this.bgBoxDelete_Click);
             // 
             // bgBox1
             // 
@@ -109,7 +109,7 @@ namespace HotTab
             this.bgBox1.TabIndex = 3;
             this.bgBox1.TabStop = false;
             this.bgBox1.UnselectedBackgroundPicture = global::HotTab.Properties.Resources.EN_Camera_Return;
-            this.bgBox1.Click += new System.EventHandler(this.button1_Click);
+            this.bgBox1.Click += new System.EventHandler(this.bgBoxReturn_Click);
             // 
             // Preview
             // 
@@ -226,7 +226,7 @@ namespace HotTab
         /// Returning keeps the saved file; it frees FormCamera.bitmap and clears the flag before
         /// disposing, which closes the window.
         /// </summary>
-        public void button1_Click(object sender, EventArgs e)
+        public void bgBoxReturn_Click(object sender, EventArgs e)
         {
             //Fix No memory issue for re entry camera release GDI Object----start
             if (FormCamera.bitmap != null)
@@ -241,7 +241,7 @@ namespace HotTab
         }
 
 
-        public void button2_Click(object sender, EventArgs e)
+        public void bgBoxDelete_Click(object sender, EventArgs e)
         {
             this.isdelete = true;
             //Fix No memory issue for re entry camera release GDI Object----start

@@ -117,11 +117,11 @@ namespace HotTab.Tests
         public void SnapshotSavesTimestampedJpegThatPreviewDeletesOrKeeps()
         {
             FormCamera form = OpenCamera();
-            Answering(f => ((Preview)f).button2_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
+            Answering(f => ((Preview)f).bgBoxDelete_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
             Assert.Empty(Directory.GetFiles(Pics));
 
             WaitFor(() => (int)Get(form, "CameraClickSecond") <= 0);
-            Answering(f => ((Preview)f).button1_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
+            Answering(f => ((Preview)f).bgBoxReturn_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
             string photo = Directory.GetFiles(Pics).Single();
             Assert.Matches(new Regex(@"^\d{16,17}\.jpg$"), Path.GetFileName(photo));
             using (var image = System.Drawing.Image.FromFile(photo))
@@ -164,7 +164,7 @@ namespace HotTab.Tests
             {
                 FormCamera form = OpenCamera();
                 WaitFor(() => (int)Get(form, "CameraClickSecond") <= 0);
-                Answering(f => ((Preview)f).button1_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
+                Answering(f => ((Preview)f).bgBoxReturn_Click(null, EventArgs.Empty), () => form.bgBoxSnapshot_Click(null, EventArgs.Empty));
                 Click(form, "bgBoxRecord_Click");
                 Click(form, "bgBoxRecord_Click");
                 Assert.Equal(new[] { ".jpg", ".wmv" }, Directory.GetFiles("C:/Webcam").Select(Path.GetExtension).OrderBy(e => e));
