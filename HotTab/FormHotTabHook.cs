@@ -1,7 +1,7 @@
 /*
  * Invisible form that holds the global mouse hook: each button press anywhere on the screen is
  * posted to the HotTab window as WM_HOTTAB_CLICK_GLOBAL_MOUSE_HOOK, with its point in
- * FormMain.bGlobalMouseClickX/Y.
+ * FormMain.iGlobalMouseClickX/Y.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -72,8 +72,8 @@ namespace HotTab
             if (nCode >= 0 && ((int)wParam == WM_LBUTTONDOWN || (int)wParam == WM_RBUTTONDOWN))
             {
                 MSLLHOOKSTRUCT hookInfo = (MSLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(MSLLHOOKSTRUCT));
-                FormMain.bGlobalMouseClickX = hookInfo.x;
-                FormMain.bGlobalMouseClickY = hookInfo.y;
+                FormMain.iGlobalMouseClickX = hookInfo.x;
+                FormMain.iGlobalMouseClickY = hookInfo.y;
                 FormGlobleClick.GlobleMouseEventHookFlag = true;
                 HotTabDLL.PostMessage(HotTabDLL.FindWindow(null, "HotTab"), HotTabConstant.WM_HOTTAB_CLICK_GLOBAL_MOUSE_HOOK, 0, 0);
             }

@@ -689,10 +689,10 @@ namespace HotTab
         {
             bool returnValue = false;
 
-            if (bGlobalMouseClickX >= form.Location.X &&
-                bGlobalMouseClickX <= (form.Location.X + form.Width) &&
-                bGlobalMouseClickY >= form.Location.Y &&
-                bGlobalMouseClickY <= (form.Location.Y + form.Height))
+            if (iGlobalMouseClickX >= form.Location.X &&
+                iGlobalMouseClickX <= (form.Location.X + form.Width) &&
+                iGlobalMouseClickY >= form.Location.Y &&
+                iGlobalMouseClickY <= (form.Location.Y + form.Height))
             {
                 returnValue = true;
             }

@@ -66,8 +66,8 @@ namespace HotTab
         public static bool bNotifyIconMouseDoubleClickRun = false; // for know if notifyicon mouse double click run previously,beware infinite loop bug
 
 
-        public static int bGlobalMouseClickX = 0; // for global mouse click Xcoordinate
-        public static int bGlobalMouseClickY = 0; // for global mouse click Ycoordinate
+        public static int iGlobalMouseClickX = 0; // for global mouse click Xcoordinate
+        public static int iGlobalMouseClickY = 0; // for global mouse click Ycoordinate
 
         // for rotation setting
         public delegate void SetUVDCallback();

@@ -879,8 +879,8 @@ namespace HotTab
                     if (!bNotifyIconMouseDoubleClickRun)
                         HideAllForm();
 
-                    bGlobalMouseClickX = 0;
-                    bGlobalMouseClickY = 0;
+                    iGlobalMouseClickX = 0;
+                    iGlobalMouseClickY = 0;
 
                     bNotifyIconMouseDoubleClickRun = false;
 

@@ -113,7 +113,7 @@ namespace HotTab.Tests
                     Marshal.WriteInt32(point, 0, popup.Left + offset);
                     Marshal.WriteInt32(point, 4, popup.Top + offset);
                     Call(hook, "MouseHookProc", 0, (IntPtr)0x0201, point);
-                    for (DateTime end = DateTime.Now.AddSeconds(5); (FormMain.bGlobalMouseClickX | FormMain.bGlobalMouseClickY) != 0 && DateTime.Now < end; )
+                    for (DateTime end = DateTime.Now.AddSeconds(5); (FormMain.iGlobalMouseClickX | FormMain.iGlobalMouseClickY) != 0 && DateTime.Now < end; )
                         Pump(50);
                     Assert.Equal(offset > 0, popup.Visible);
                 }
