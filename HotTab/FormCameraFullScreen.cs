@@ -1189,7 +1189,7 @@ namespace HotTab
             if (!registryHandler.RegistryRead("CameraPictureResolution", ref res))
             {
                 camType = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
-                if(camType == (int)CameraDeviceIdList.AV3850A22_SB_4B0 || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT_RIGHT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_1_RT)
+                if(camType == (int)HOTTAB_CAMERA.oCam_Camera || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_0_RT_RIGHT || camType == (int)CameraDeviceIdList.AG3820A11_S1_3ND_V_1_1_RT)
                 {
                     res = "1600 x 1200";
                 }
@@ -1994,7 +1994,7 @@ namespace HotTab
             if (currentStatus == playmode.play)
             {
                 int type = HotTabCamera.HotTabCameraGetDeviceId(VIDEODEVICE);
-                if(type == (int)CameraDeviceIdList.AV3850A22_SB_4B0)
+                if(type == (int)HOTTAB_CAMERA.oCam_Camera)
                 {
                     gResolution = 4;
                     bgPanelMainCamera_SizeChanged(null, null);
